@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using Newtonsoft.Json;
-using System.Data.SqlServerCe;
 using SyriLio.Common;
 using SyriLio.Entity;
 

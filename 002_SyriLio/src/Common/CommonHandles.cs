@@ -50,7 +50,7 @@ namespace SyriLio.Common
         /// <summary>
         /// 绑定DataGrid数据
         /// </summary>
-        public static void SetDataGridStyles(DataGrid dataGrid, ColumnStyle[] styles, string mappingName)
+        public static void SetDataGridStyles(DataGrid dataGrid, SyriLio.Entity.ColumnStyle[] styles, string mappingName)
         {
             // 清空列表样式
             dataGrid.TableStyles.Clear();

@@ -3,45 +3,6 @@ using System.Collections.Generic;
 namespace SyriLio.Entity
 {
     /// <summary>
-    /// Routing header shared by the outbound request shapes below. Every value is a string, so any
-    /// time or serial formatting is done by whoever fills it in.
-    /// </summary>
-    public class ControlInfo
-    {
-        private string sSystem;
-        private string dSystem;
-        private string interfaceID;
-        private string sendTime;
-        private string serial;
-
-        public string SSystem
-        {
-            get { return sSystem; }
-            set { sSystem = value; }
-        }
-        public string DSystem
-        {
-            get { return dSystem; }
-            set { dSystem = value; }
-        }
-        public string InterfaceID
-        {
-            get { return interfaceID; }
-            set { interfaceID = value; }
-        }
-        public string SendTime
-        {
-            get { return sendTime; }
-            set { sendTime = value; }
-        }
-        public string Serial
-        {
-            get { return serial; }
-            set { serial = value; }
-        }
-    }
-
-    /// <summary>
     /// Outbound stock voucher request: one routing header plus a list of line items. ITEM starts
     /// null until assigned, so code that adds lines must create the list first.
     /// </summary>

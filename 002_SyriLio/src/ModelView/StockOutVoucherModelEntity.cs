@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlServerCe;
 using SyriLio.Common;
 
 namespace SyriLio.ModelView
