@@ -16,7 +16,7 @@ INSERT INTO SystemInfo (name, value) VALUES
   ('printer', ''),
   ('loginName', ''),
   ('loginPassword', ''),
-  ('loginRemember', 'False'),
+  ('loginRemember', 'True'),
   ('loginFactoryCode', ''),
   ('loginStoreCode', ''),
   ('loginServer', ''),

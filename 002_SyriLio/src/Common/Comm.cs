@@ -623,7 +623,7 @@ namespace SyriLio.Common
                             if (dr == DialogResult.Yes)
                             {
                                 Process myProcess = new Process();
-                                myProcess.StartInfo.FileName = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\Update.exe";
+                                myProcess.StartInfo.FileName = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Update.exe");
                                 myProcess.StartInfo.Arguments = respnoseEntity.data.updateUrl;
                                 myProcess.Start();
 
