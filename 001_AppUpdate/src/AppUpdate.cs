@@ -138,13 +138,13 @@ namespace AppUpdate
                 {
                     string filePath = tp_file;
                     string text = filePath.ToLower();
-                    if (text.Contains("update.exe") || text.Contains(filename.ToLower()) || text.Contains("ionic.zip.cf.dll"))
+                    if (text.Contains("update.exe") || text.Contains(filename.ToLower()) || text.Contains("ionic.zip.cf.dll") || text.Contains("dotnetzip.dll"))
                     {
 
                     }
                     else
                     {
-                        string fileName = filePath.Substring(filePath.LastIndexOf('\\') + 1, filePath.Length - filePath.LastIndexOf('\\') - 1);
+                        string fileName = Path.GetFileName(filePath);
                         File.Move(filePath, backupDir + "\\" + fileName);
                     }
                 }

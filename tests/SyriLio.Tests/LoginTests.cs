@@ -1,0 +1,72 @@
+using System.Reflection;
+using System.Windows.Forms;
+using SyriLio.DataSet.SystemInfoTableAdapters;
+using Xunit;
+
+namespace SyriLio.Tests
+{
+    public class LoginTests
+    {
+        internal static T Get<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(form);
+        }
+
+        [Fact]
+        public void LoginSyncsMasterDataRefusesWrongPasswordAndOpensMenu()
+        {
+            StandInServer.Instance.ToString();
+            Dialogs.Start();
+            SyriLio.Menu menu = null;
+            Dialogs.OnForm = f =>
+            {
+                menu = f as SyriLio.Menu ?? menu;
+                f.DialogResult = DialogResult.Cancel;
+                return true;
+            };
+            var login = new Login();
+            login.Show();
+            Assert.Equal(2, new SyriLio.DataSet.TenantTableAdapters.TenantTableAdapter().GetAll().Rows.Count);
+            Assert.Equal(8, new SyriLio.DataSet.DeviceMenuTableAdapters.DeviceMenuTableAdapter().GetAll().Rows.Count);
+
+            Get<TextBox>(login, "UserNameTxt").Text = "admin";
+            Get<TextBox>(login, "UserPasswordTxt").Text = "wrong";
+            Get<Button>(login, "LoginBtn").PerformClick();
+            Assert.Contains(Dialogs.Messages, m => m.Contains("登陆失败"));
+            Assert.Null(menu);
+
+            Get<TextBox>(login, "UserPasswordTxt").Text = "123456";
+            Get<Button>(login, "LoginBtn").PerformClick();
+            Assert.True(menu != null, string.Join("|", Dialogs.Messages));
+            Assert.Equal("admin", menu.userInfo.account);
+            Assert.Equal("1001", menu.userInfo.stockLocation);
+            Assert.Equal("W01", menu.userInfo.stockCode);
+            Assert.Equal(StandInServer.Address, new SystemInfoTableAdapter().ScalarQuery("ipSap"));
+            login.Close();
+        }
+
+        [Fact]
+        public void SettingsAreSavedAndReadBack()
+        {
+            StandInServer.Instance.ToString();
+            Dialogs.Start();
+            var form = new SettingForm();
+            form.Show();
+            Get<TextBox>(form, "PrinterTxt").Text = "ZEBRA-01";
+            Get<CheckBox>(form, "mouldAssembling").Checked = true;
+            Get<RadioButton>(form, "radioButtonBlindDisk").Checked = true;
+            Get<Button>(form, "Save_Btn").PerformClick();
+            Assert.Equal(DialogResult.Yes, form.DialogResult);
+
+            var again = new SettingForm();
+            again.Show();
+            Assert.Equal("ZEBRA-01", Get<TextBox>(again, "PrinterTxt").Text);
+            Assert.True(Get<CheckBox>(again, "mouldAssembling").Checked);
+            Assert.True(Get<RadioButton>(again, "radioButtonBlindDisk").Checked);
+            again.Close();
+            var settings = new SystemInfoTableAdapter();
+            settings.UpdateByName("False", "mouldAssembling");
+            settings.UpdateByName("0", "InventoryMethod");
+        }
+    }
+}
