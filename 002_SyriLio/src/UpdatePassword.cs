@@ -106,7 +106,7 @@ namespace SyriLio
             // 
             this.label1.Location = new Point(3, 15);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(70, 16);
+            this.label1.Size = new Size(70, 20);
             this.label1.Text = "原密码";
             this.label1.TextAlign = ContentAlignment.TopRight;
             // 
@@ -122,7 +122,7 @@ namespace SyriLio
             // 
             this.label2.Location = new Point(3, 44);
             this.label2.Name = "label2";
-            this.label2.Size = new Size(70, 16);
+            this.label2.Size = new Size(70, 20);
             this.label2.Text = "新密码";
             this.label2.TextAlign = ContentAlignment.TopRight;
             // 
@@ -138,7 +138,7 @@ namespace SyriLio
             // 
             this.label3.Location = new Point(3, 73);
             this.label3.Name = "label3";
-            this.label3.Size = new Size(70, 16);
+            this.label3.Size = new Size(70, 20);
             this.label3.Text = "确认密码";
             this.label3.TextAlign = ContentAlignment.TopRight;
             // 
