@@ -31,6 +31,7 @@ namespace SyriLio
             this.userInfo = userInfo;
             jobs = new Dictionary<string, Action>
             {
+                { "stock_query", OpenStockQuery },
             };
             InitializeComponent();
         }
@@ -114,6 +115,16 @@ namespace SyriLio
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
+        }
+
+        /// <summary>
+        /// 库存查询：当前库存地的库存
+        /// </summary>
+        private void OpenStockQuery()
+        {
+            Entity.StockQueryRequestEntity request = Entity.StockQueryRequestEntity.Instance;
+            request.HEAD = new Entity.StockQueryRequestItem { WERKS = userInfo.factoryCode, LGNUM = userInfo.stockCode, LGORT = userInfo.stockLocation };
+            new StockList(request, null, null) { userInfo = userInfo }.ShowDialog();
         }
 
         #region 数据库对象

@@ -86,7 +86,10 @@ namespace SyriLio
         private void QueryStock()
         {
             List<StockQueryRespnoseItem> list = Comm.StockQuery(request, qualityTypes, cargoPattern) ?? new List<StockQueryRespnoseItem>();
+            // Mono 的 DataGrid 随数据源变化设置当前行会出错：先解除表格绑定，换数据后再绑定（窗体句柄创建前由 Load 绑定）
+            dataGrid.DataSource = null;
             bindingSource.DataSource = list;
+            if (IsHandleCreated) dataGrid.DataSource = bindingSource;
             if (list.Count == 0)
             {
                 CommonHandles.Warn("未查询到库存信息。");
@@ -96,6 +99,7 @@ namespace SyriLio
         #region 事件
         private void StockList_Load(object sender, EventArgs e)
         {
+            dataGrid.DataSource = bindingSource;
             initSupoinScan();
         }
 
@@ -246,7 +250,6 @@ namespace SyriLio
             // dataGrid
             // 
             this.dataGrid.BackgroundColor = Color.FromArgb(128, 128, 128);
-            this.dataGrid.DataSource = this.bindingSource;
             this.dataGrid.Dock = DockStyle.Fill;
             this.dataGrid.Font = new Font("Tahoma", 9F, FontStyle.Regular);
             this.dataGrid.HeaderBackColor = SystemColors.Window;
