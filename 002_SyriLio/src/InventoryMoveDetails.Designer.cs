@@ -463,6 +463,8 @@ namespace SyriLio
             this.Text = "仓位移动详情";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.InventoryMoveDetails_Load);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.InventoryMoveDetails_Closing);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.InventoryMoveDetails_KeyDown);
             this.panel2.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
             this.panel7.ResumeLayout(false);

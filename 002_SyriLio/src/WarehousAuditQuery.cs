@@ -319,6 +319,7 @@ namespace SyriLio
             TopMost = true;
             Load += new EventHandler(WarehousAuditQuery_Load);
             Closing += new CancelEventHandler(WarehousAuditQuery_Closing);
+            KeyDown += new KeyEventHandler(WarehousAuditQuery_KeyDown);
             ResumeLayout(false);
         }
 
