@@ -6,9 +6,10 @@ using System;
 using System.IO;
 using System.Text;
 
-namespace SalesPoint.Device.Common { }
+// 空命名空间不会写入程序集，引用方的 using 找不到它；各放一个内部占位类型使其存在。
+namespace SalesPoint.Device.Common { internal static class NamespaceMarker { } }
 
-namespace SalesPoint.Device.Scan.CodeMenu.CodeType { }
+namespace SalesPoint.Device.Scan.CodeMenu.CodeType { internal static class NamespaceMarker { } }
 
 namespace SalesPoint.Device.Core
 {
