@@ -31,6 +31,7 @@ namespace SyriLio
             this.userInfo = userInfo;
             jobs = new Dictionary<string, Action>
             {
+                { "reserved_outbound", OpenReserveStockOut },
             };
             InitializeComponent();
         }
@@ -114,6 +115,11 @@ namespace SyriLio
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
+        }
+
+        private void OpenReserveStockOut()
+        {
+            new ReserveStockOut { userInfo = userInfo }.ShowDialog();
         }
 
         #region 数据库对象

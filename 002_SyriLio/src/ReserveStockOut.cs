@@ -922,7 +922,7 @@ namespace SyriLio
 
             entity = new ReserveStockOutRequestEntity();
 
-            entity.ControlInfo = CommonHandles.getControlInfo();
+            entity.ControlInfo = CommonHandles.getControlInfo(null);
 
             heads = new ReserveStockOutRequestHead();
 
