@@ -774,6 +774,8 @@ namespace SyriLio
         private void ReserveStockOut_Load(object sender, EventArgs e)
         {
             TxtOrderNo.Focus();
+            // Mono 的 DataGrid 在句柄创建前（位于未显示的“详情”页）不能设置当前行，先创建句柄再绑定行数据
+            dataGrid.Handle.ToString();
 
             // A null result means the move types could not be fetched, and the form is closed.
             moveTypeList = CommonHandles.getMoveTypeList(userInfo);

@@ -17,6 +17,9 @@ namespace ServerStandIn
     {
         static decimal OpenQty(JObject line) => Num(line, "BDMNG") - Num(line, "ENMNG");
 
+        /// <summary>A bin stock quantity as a JSON number, whole numbers without a fraction (as data.json writes them).</summary>
+        static JToken QtyToken(decimal d) => d == decimal.Truncate(d) ? new JValue((long)d) : new JValue(d);
+
         [Route("POST", "/RESTAdapter/PDA/Reservation_Query")]
         object ReservationQuery(Request req)
         {
@@ -109,8 +112,8 @@ namespace ServerStandIn
                     kv.Key["CLABS"] = Qty(Num(kv.Key, "CLABS") - kv.Value);
                 else
                 {
-                    kv.Key["GESME"] = Num(kv.Key, "GESME") - kv.Value;
-                    kv.Key["VERME"] = Num(kv.Key, "VERME") - kv.Value;
+                    kv.Key["GESME"] = QtyToken(Num(kv.Key, "GESME") - kv.Value);
+                    kv.Key["VERME"] = QtyToken(Num(kv.Key, "VERME") - kv.Value);
                 }
             }
             foreach (var kv in issued)
