@@ -32,6 +32,7 @@ namespace SyriLio
             jobs = new Dictionary<string, Action>
             {
                 { "stock_query", OpenStockQuery },
+                { "reserved_outbound", OpenReserveStockOut },
             };
             InitializeComponent();
         }
@@ -125,6 +126,11 @@ namespace SyriLio
             Entity.StockQueryRequestEntity request = Entity.StockQueryRequestEntity.Instance;
             request.HEAD = new Entity.StockQueryRequestItem { WERKS = userInfo.factoryCode, LGNUM = userInfo.stockCode, LGORT = userInfo.stockLocation };
             new StockList(request, null, null) { userInfo = userInfo }.ShowDialog();
+        }
+
+        private void OpenReserveStockOut()
+        {
+            new ReserveStockOut { userInfo = userInfo }.ShowDialog();
         }
 
         #region 数据库对象
