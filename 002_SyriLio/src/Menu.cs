@@ -31,6 +31,7 @@ namespace SyriLio
             this.userInfo = userInfo;
             jobs = new Dictionary<string, Action>
             {
+                { "reserved_outbound_return", OpenReservedOutBoundReturn },
             };
             InitializeComponent();
         }
@@ -114,6 +115,14 @@ namespace SyriLio
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
+        }
+
+        /// <summary>
+        /// 预留退库
+        /// </summary>
+        private void OpenReservedOutBoundReturn()
+        {
+            new ReservedOutBoundReturn { userInfo = userInfo }.ShowDialog();
         }
 
         #region 数据库对象

@@ -239,6 +239,7 @@ namespace SyriLio
             this.PrintBtn.Size = new System.Drawing.Size(41, 20);
             this.PrintBtn.TabIndex = 19;
             this.PrintBtn.Text = "打印";
+            this.PrintBtn.Click += new System.EventHandler(this.PrintBtn_Click);
             // 
             // EditBtn
             // 
@@ -311,6 +312,7 @@ namespace SyriLio
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.ReservedOutBoundReturn_Load);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.ReservedOutBoundReturn_Closing);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.InventoryMove_KeyDown);
             this.panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();
             this.panel2.ResumeLayout(false);

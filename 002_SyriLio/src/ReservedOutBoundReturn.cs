@@ -9,7 +9,7 @@ using SyriLio.Entity.Response;
 using SyriLio.Entity.Request;
 using Newtonsoft.Json;
 using SyriLio.Common;
-using UserInfo = SyriLio.Entity.Base.UserInfo;
+using UserInfo = SyriLio.UserInfo;
 using Additional = SyriLio.Entity.Additional;
 using Device = SalesPoint.Device;
 
