@@ -32,7 +32,7 @@ namespace SyriLio.Tests
         {
             var form = Open();
             decimal before = BinStock("01-02-02", "100001", "B2402");
-            Dialogs.Answer = DialogResult.No; // 是否打印？
+            string printed = null;
             Dialogs.OnForm = f =>
             {
                 if (f.DialogResult != DialogResult.None) return true;
@@ -45,6 +45,13 @@ namespace SyriLio.Tests
                     Get<TextBox>(f, "txtCargo").Text = "01-02-02";
                     Get<TextBox>(f, "txtQuantity").Text = "4";
                     Get<Button>(f, "ConfirmBtn").PerformClick();
+                }
+                else if (f is Print)
+                {
+                    // 是否打印？ answered Yes: the print screen lists the posting's result.
+                    var rows = Get<ListView>(f, "listView").Items;
+                    printed = rows.Count == 0 ? "" : rows[0].SubItems[1].Text + " " + rows[0].SubItems[2].Text;
+                    f.DialogResult = DialogResult.Cancel;
                 }
                 return true;
             };
@@ -62,7 +69,7 @@ namespace SyriLio.Tests
             Assert.Equal("9900000002", billNo.Text);
             var lines = Get<BindingSource>(form, "bindingSource");
             Assert.Single(lines);
-            Assert.Equal("261", Get<TextBox>(form, "moveType").Text);
+            Assert.Equal("262", Get<TextBox>(form, "moveType").Text);
 
             Get<Button>(form, "EditBtn").PerformClick();
             var line = (ReservedOutBoundReturnLine)lines.Current;
@@ -71,7 +78,9 @@ namespace SyriLio.Tests
             Assert.Equal("4", line.quantity);
 
             Get<Button>(form, "SubmitBtn").PerformClick();
+            string mblnr = (string)StandInServer.Instance.Data["counters"]["MBLNR"];
             Assert.Contains(Dialogs.Messages, m => m.Contains("物料凭证号"));
+            Assert.Equal("成功 " + (long.Parse(mblnr) - 1), printed);
             Assert.Equal(before + 4, BinStock("01-02-02", "100001", "B2402"));
             Assert.Equal("6", (string)Line("9900000002", "0001")["ENMNG"]);
             Assert.False(Get<Button>(form, "SubmitBtn").Enabled);
