@@ -33,6 +33,7 @@ namespace SyriLio
             {
                 { "stock_query", OpenStockQuery },
                 { "reserved_outbound", OpenReserveStockOut },
+                { "reserved_outbound_return", OpenReservedOutBoundReturn },
             };
             InitializeComponent();
         }
@@ -131,6 +132,14 @@ namespace SyriLio
         private void OpenReserveStockOut()
         {
             new ReserveStockOut { userInfo = userInfo }.ShowDialog();
+        }
+
+        /// <summary>
+        /// 预留退库
+        /// </summary>
+        private void OpenReservedOutBoundReturn()
+        {
+            new ReservedOutBoundReturn { userInfo = userInfo }.ShowDialog();
         }
 
         #region 数据库对象
