@@ -31,6 +31,7 @@ namespace SyriLio
             this.userInfo = userInfo;
             jobs = new Dictionary<string, Action>
             {
+                { "production_approval", OpenProductionApproval },
             };
             InitializeComponent();
         }
@@ -114,6 +115,14 @@ namespace SyriLio
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
+        }
+
+        /// <summary>
+        /// 无码入库
+        /// </summary>
+        private void OpenProductionApproval()
+        {
+            new ProductionApproval { userInfo = userInfo }.ShowDialog();
         }
 
         #region 数据库对象

@@ -81,8 +81,8 @@ namespace SyriLio
         private void ScanEventHandler(object sender, KeyEventArgs e)
         {
             // Reads whatever the scanner returned for this key press. A trigger key with a '-' in
-            // the content counts as an order lookup. Anything else is treated as a storage
-            // location.
+            // the content counts as an order lookup; a trigger key without one is treated as a
+            // storage location. Other keys leave the form as it is.
             string content = SalesPoint.Device.Scan.Scanner.StartScanDim2(SalesPoint.Device.Scan.ScanType.All);
             if (Comm.keys.Contains(e.KeyValue) && content.Contains("-"))
             {//含有‘-’，进行列表查询
@@ -92,7 +92,7 @@ namespace SyriLio
 
                 query(strs[0], strs[1], moveTypeComBox.SelectedValue.ToString());
             }
-            else
+            else if (Comm.keys.Contains(e.KeyValue))
             {
                 StockLocation.Text = content.Trim();
             }
@@ -262,7 +262,7 @@ namespace SyriLio
                     requestHead.WERKS = userInfo.factoryCode;
                     requestHead.BWART = moveTypeComBox.SelectedValue.ToString();
                     requestHead.BUDAT = postDate.Value.ToString("yyyyMMdd");
-                    requestHead.MJAHR = postDate.Value.ToString().Substring(0, 4);
+                    requestHead.MJAHR = postDate.Value.Year.ToString();
                     requestHead.BKTXT = remark.Text;
                     requestHead.LGORT = StockLocation.Text;
                     requestHead.AUFNR = headView.orderNumber;

@@ -1136,6 +1136,8 @@ namespace SyriLio
             this.Text = "仓位移动详情";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.Form_Load);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.ProductionApprovalDetails_Closing);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ProductionApprovalDetails_KeyDown);
             this.panel2.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
             this.tabControl.ResumeLayout(false);
