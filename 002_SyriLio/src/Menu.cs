@@ -34,6 +34,7 @@ namespace SyriLio
                 { "stock_query", OpenStockQuery },
                 { "reserved_outbound", OpenReserveStockOut },
                 { "reserved_outbound_return", OpenReservedOutBoundReturn },
+                { "production_approval", OpenProductionApproval },
             };
             InitializeComponent();
         }
@@ -140,6 +141,14 @@ namespace SyriLio
         private void OpenReservedOutBoundReturn()
         {
             new ReservedOutBoundReturn { userInfo = userInfo }.ShowDialog();
+        }
+
+        /// <summary>
+        /// 无码入库
+        /// </summary>
+        private void OpenProductionApproval()
+        {
+            new ProductionApproval { userInfo = userInfo }.ShowDialog();
         }
 
         #region 数据库对象
