@@ -88,6 +88,10 @@ namespace SyriLio
      
 
         public bool isSubmit = false;
+        /// <summary>
+        /// 盘点项（盘点凭证行），随盘点行一起提交
+        /// </summary>
+        private string ivpos;
         private SyriLio.DataSet.SystemInfoTableAdapters.SystemInfoTableAdapter systemInfoTableAdapter1 = new SyriLio.DataSet.SystemInfoTableAdapters.SystemInfoTableAdapter();
         private System.ComponentModel.IContainer components = null;
 
@@ -111,6 +115,7 @@ namespace SyriLio
             this.isSubmit = false;
             this.IVNUM.Text = details.IVNUM;
             this.LGPLA.Text = details.LGPLA;
+            this.ivpos = details.IVPOS;
             userInfo = user;
         }
 
@@ -187,6 +192,7 @@ namespace SyriLio
             // The count document comes from the screen, not the stock item, so every line added
             // carries the document currently shown.
             view.IVNUM = this.IVNUM.Text;          
+            view.IVPOS = this.ivpos;
             view.MATNR = x.MATNR;
             view.MAKTX = x.MAKTX;
             view.WERKS = x.WERKS;

@@ -31,6 +31,7 @@ namespace SyriLio
             this.userInfo = userInfo;
             jobs = new Dictionary<string, Action>
             {
+                { "stock_checking", OpenStockChecking },
             };
             InitializeComponent();
         }
@@ -113,6 +114,20 @@ namespace SyriLio
             {
                 this.DialogResult = DialogResult.OK;
                 this.Close();
+            }
+        }
+
+        /// <summary>
+        /// 仓库盘点：选盘点凭证，逐个盘点其未完成的仓位行，取消即停止
+        /// </summary>
+        private void OpenStockChecking()
+        {
+            InventoryVoucherQuery query = new InventoryVoucherQuery { userInfo = userInfo };
+            if (query.ShowDialog() != DialogResult.OK) return;
+            foreach (Entity.InventoryQueryRespnoseItem line in query.CurrentModelView.lines.Where(x => x.status == RowStatus.Nothing))
+            {
+                if (new InventoryBrightDisk(line, userInfo).ShowDialog() != DialogResult.OK) break;
+                line.status = RowStatus.Commit;
             }
         }
 
