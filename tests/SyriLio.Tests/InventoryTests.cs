@@ -10,7 +10,7 @@ using Xunit;
 namespace SyriLio.Tests
 {
     /// <summary>
-    /// 仓库盘点：盘点凭证 PD24000001（仓位 01-03-01、01-03-02）、PD24000002（01-03-02），见 data.json 的 stockChecking
+    /// 仓库盘点：盘点凭证 PD24000001（仓位 08-01-01、08-01-02）、PD24000002（08-01-02），见 data.json 的 stockChecking
     /// </summary>
     public class InventoryTests
     {
@@ -79,20 +79,20 @@ namespace SyriLio.Tests
 
             Assert.True(step == 6, "step " + step + ": " + string.Join("|", Dialogs.Messages));
             Assert.Contains(Dialogs.Messages, m => m.Contains("盘点数据已录入"));
-            Assert.Equal(20m, Stock("01-03-01", "100001", "B2405"));
-            Assert.Equal(38m, Stock("01-03-01", "100002", "G2405"));
+            Assert.Equal(20m, Stock("08-01-01", "100001", "B2405"));
+            Assert.Equal(38m, Stock("08-01-01", "100002", "G2405"));
             Assert.Equal("X", (string)Line("PD24000001", "0001")["ZSTATUS"]);
             Assert.Equal(2, ((JArray)Line("PD24000001", "0001")["COUNTS"]).Count);
             // 第二个仓位的盘点被取消，仍未盘
             Assert.Equal("", (string)Line("PD24000001", "0002")["ZSTATUS"]);
-            Assert.Equal(24m, Stock("01-03-02", "100002", "G2406"));
+            Assert.Equal(24m, Stock("08-01-02", "100002", "G2406"));
         }
 
         private static BindingSource CountRows(string ivpos, RowStatus status)
         {
             var rows = new List<InventoryModelView>
             {
-                new InventoryModelView { LGNUM = "W01", IVNUM = "PD24000002", IVPOS = ivpos, LGPLA = "01-03-02", WERKS = "1000",
+                new InventoryModelView { LGNUM = "W01", IVNUM = "PD24000002", IVPOS = ivpos, LGPLA = "08-01-02", WERKS = "1000",
                     MATNR = "100002", CHARG = "G2406", MEINS = "EA", MENGA = 20, Status = status }
             };
             return new BindingSource { DataSource = rows };
@@ -106,7 +106,7 @@ namespace SyriLio.Tests
             Assert.False(Comm.Inventory(CountRows("0001", RowStatus.Nothing), StandInServer.User()));
             Assert.Contains(Dialogs.Messages, m => m.Contains("请先录入盘点数据"));
             Assert.Equal("", (string)Line("PD24000002", "0001")["ZSTATUS"]);
-            Assert.Equal(24m, Stock("01-03-02", "100002", "G2406"));
+            Assert.Equal(24m, Stock("08-01-02", "100002", "G2406"));
         }
 
         [Fact]
@@ -116,7 +116,7 @@ namespace SyriLio.Tests
             Dialogs.Start();
             Assert.False(Comm.Inventory(CountRows("0009", RowStatus.Change), StandInServer.User()));
             Assert.Contains(Dialogs.Messages, m => m.StartsWith("警告") && m.Contains("PD24000002行0009不存在"));
-            Assert.Equal(24m, Stock("01-03-02", "100002", "G2406"));
+            Assert.Equal(24m, Stock("08-01-02", "100002", "G2406"));
         }
 
         [Fact]
