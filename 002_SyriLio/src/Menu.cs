@@ -32,6 +32,7 @@ namespace SyriLio
             jobs = new Dictionary<string, Action>
             {
                 { "stock_checking", OpenStockChecking },
+                { "stock_query", OpenStockQuery },
             };
             InitializeComponent();
         }
@@ -129,6 +130,16 @@ namespace SyriLio
                 if (new InventoryBrightDisk(line, userInfo).ShowDialog() != DialogResult.OK) break;
                 line.status = RowStatus.Commit;
             }
+        }
+
+        /// <summary>
+        /// 库存查询：当前库存地的库存
+        /// </summary>
+        private void OpenStockQuery()
+        {
+            Entity.StockQueryRequestEntity request = Entity.StockQueryRequestEntity.Instance;
+            request.HEAD = new Entity.StockQueryRequestItem { WERKS = userInfo.factoryCode, LGNUM = userInfo.stockCode, LGORT = userInfo.stockLocation };
+            new StockList(request, null, null) { userInfo = userInfo }.ShowDialog();
         }
 
         #region 数据库对象
