@@ -31,6 +31,7 @@ namespace SyriLio
             this.userInfo = userInfo;
             jobs = new Dictionary<string, Action>
             {
+                { "off_the_shelf", OpenStockOut },
             };
             InitializeComponent();
         }
@@ -114,6 +115,11 @@ namespace SyriLio
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
+        }
+
+        private void OpenStockOut()
+        {
+            new StockOut { userInfo = userInfo }.ShowDialog();
         }
 
         #region 数据库对象
