@@ -32,6 +32,9 @@ namespace SyriLio
             jobs = new Dictionary<string, Action>
             {
                 { "off_the_shelf", OpenStockOut },
+                { "stock_query", OpenStockQuery },
+                { "reserved_outbound", OpenReserveStockOut },
+                { "reserved_outbound_return", OpenReservedOutBoundReturn },
             };
             InitializeComponent();
         }
@@ -120,6 +123,29 @@ namespace SyriLio
         private void OpenStockOut()
         {
             new StockOut { userInfo = userInfo }.ShowDialog();
+        }
+
+        /// <summary>
+        /// 库存查询：当前库存地的库存
+        /// </summary>
+        private void OpenStockQuery()
+        {
+            Entity.StockQueryRequestEntity request = Entity.StockQueryRequestEntity.Instance;
+            request.HEAD = new Entity.StockQueryRequestItem { WERKS = userInfo.factoryCode, LGNUM = userInfo.stockCode, LGORT = userInfo.stockLocation };
+            new StockList(request, null, null) { userInfo = userInfo }.ShowDialog();
+        }
+
+        private void OpenReserveStockOut()
+        {
+            new ReserveStockOut { userInfo = userInfo }.ShowDialog();
+        }
+
+        /// <summary>
+        /// 预留退库
+        /// </summary>
+        private void OpenReservedOutBoundReturn()
+        {
+            new ReservedOutBoundReturn { userInfo = userInfo }.ShowDialog();
         }
 
         #region 数据库对象
