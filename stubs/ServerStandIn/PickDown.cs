@@ -63,8 +63,8 @@ namespace ServerStandIn
             if (stock == null || Num(stock, "VERME") < qty)
                 return Sap(root, SapReturn("E", "仓位 " + bin + " 物料 " + Str(task, "MATNR") + " 批次 " + Str(task, "CHARG") + " 可用库存不足", "LGNUM", lgnum, "TANUM", tanum));
 
-            stock["GESME"] = Num(stock, "GESME") - qty;
-            stock["VERME"] = Num(stock, "VERME") - qty;
+            stock["GESME"] = QtyToken(Num(stock, "GESME") - qty);
+            stock["VERME"] = QtyToken(Num(stock, "VERME") - qty);
             task["PQUIT"] = "X";
             Print("Off_The_Shelf: " + tanum + "/" + tapos + " " + Str(task, "MATNR") + "/" + Str(task, "CHARG") + " -" + Qty(qty)
                 + " from " + lgnum + " " + bin + ", bin stock now " + Qty(Num(stock, "GESME")) + " (by " + Str(item, "ZOPERC") + ")");
