@@ -32,6 +32,7 @@ namespace SyriLio
             jobs = new Dictionary<string, Action>
             {
                 { "stock_checking", OpenStockChecking },
+                { "off_the_shelf", OpenStockOut },
                 { "stock_query", OpenStockQuery },
                 { "reserved_outbound", OpenReserveStockOut },
                 { "reserved_outbound_return", OpenReservedOutBoundReturn },
@@ -119,6 +120,11 @@ namespace SyriLio
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
+        }
+
+        private void OpenStockOut()
+        {
+            new StockOut { userInfo = userInfo }.ShowDialog();
         }
 
         /// <summary>
