@@ -31,6 +31,7 @@ namespace SyriLio
             this.userInfo = userInfo;
             jobs = new Dictionary<string, Action>
             {
+                { "on_the_shelf", OpenStockIn },
             };
             InitializeComponent();
         }
@@ -113,6 +114,18 @@ namespace SyriLio
             {
                 this.DialogResult = DialogResult.OK;
                 this.Close();
+            }
+        }
+
+        /// <summary>
+        /// 入库上架：查询上架凭证，确认后逐行上架
+        /// </summary>
+        private void OpenStockIn()
+        {
+            StockInQuery query = new StockInQuery { userInfo = userInfo };
+            if (query.ShowDialog() == DialogResult.OK && query.modelView != null)
+            {
+                new StockInDetails { userInfo = userInfo, tag = "on_the_shelf", bindingSource = new BindingSource { DataSource = query.modelView.lines } }.ShowDialog();
             }
         }
 
