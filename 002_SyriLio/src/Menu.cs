@@ -37,6 +37,7 @@ namespace SyriLio
                 { "reserved_outbound", OpenReserveStockOut },
                 { "reserved_outbound_return", OpenReservedOutBoundReturn },
                 { "production_approval", OpenProductionApproval },
+                { "on_the_shelf", OpenStockIn },
             };
             InitializeComponent();
         }
@@ -170,6 +171,18 @@ namespace SyriLio
         private void OpenProductionApproval()
         {
             new ProductionApproval { userInfo = userInfo }.ShowDialog();
+        }
+
+        /// <summary>
+        /// 入库上架：查询上架凭证，确认后逐行上架
+        /// </summary>
+        private void OpenStockIn()
+        {
+            StockInQuery query = new StockInQuery { userInfo = userInfo };
+            if (query.ShowDialog() == DialogResult.OK && query.modelView != null)
+            {
+                new StockInDetails { userInfo = userInfo, tag = "on_the_shelf", bindingSource = new BindingSource { DataSource = query.modelView.lines } }.ShowDialog();
+            }
         }
 
         #region 数据库对象
