@@ -205,6 +205,8 @@ namespace SyriLio
             this.PlaceOfDelivery.DataSource = stockLocaltion;
             this.PlaceOfDelivery.DisplayMember = "localName";
             this.PlaceOfDelivery.SelectedIndex = -1;
+            // Mono 的 DataGrid 未建句柄时不能设当前行，“拣货详情”页未打开前添加行会抛异常，先建句柄
+            IntPtr gridHandle = this.dataGrid.Handle;
         }
 
         private void SubmitBtn_Click(object sender, EventArgs e)

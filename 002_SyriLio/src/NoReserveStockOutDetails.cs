@@ -232,10 +232,8 @@ namespace SyriLio
                     txtCargoLbel.Visible = false;
                     txtCargo.Visible = false;
                 }
-                // Move codes 311 and 312 show the move-reason radios only if they are hidden at
-                // this point. For any other code, radios that are visible are hidden. In IM mode
-                // they start visible, so 311/312 end up hiding them.
-                if (("311".Equals(bwart.moveCode) || "312".Equals(bwart.moveCode)) && !moveResult.Visible)
+                // 原因只在非码垛（IM）且移动类型为 311/312 时显示，其余情况隐藏
+                if (("311".Equals(bwart.moveCode) || "312".Equals(bwart.moveCode)) && moveResult.Visible)
                 {
                     moveCase.Visible = true;
                     moveResult.Visible = true;
@@ -340,6 +338,8 @@ namespace SyriLio
                     }
                 }
             }
+            // 原因：库存调拨 "2"，生产领用 "1"，无则为空（随行作为 GRUND 提交）
+            modelview.moveCause = radioButtonAllot.Checked ? "2" : (radioButtonPro.Checked ? "1" : string.Empty);
             if (status == RowStatus.Change)
             {
                 (this.bindingSource.Current as NoReserveStockOutLineModelView).BDMNG = decimal.Parse(this.txtMainNum.Text.Trim());
@@ -372,8 +372,6 @@ namespace SyriLio
                 model.CHARG = this.txtBatchNo.Text.Trim();
                 model.LGPLA = this.txtCargo.Text.Trim();
                 model.status = RowStatus.Add;
-                // In Add mode the "else" path clears special but leaves customer unchanged, unlike
-                // the Change path, which also clears customer.
                 if (this.specialradio2.Checked)
                 {
                     model.special = "B";
@@ -382,7 +380,7 @@ namespace SyriLio
                 else
                 {
                     model.special = string.Empty;
-                    model.special = string.Empty;
+                    model.customer = string.Empty;
                 }
                 // Add closes the dialog with OK, so the caller takes the filled model. The
                 // ChangeControlsStatus call after this block runs on the closing form.

@@ -8,7 +8,7 @@ using System.Text;
 
 namespace SalesPoint.Device.Common { }
 
-namespace SalesPoint.Device.Scan.CodeMenu.CodeType { }
+namespace SalesPoint.Device.Scan.CodeMenu.CodeType { /* 空命名空间不会进入程序集，放一个占位类型使 using 可编译 */ internal static class Placeholder { } }
 
 namespace SalesPoint.Device.Core
 {
