@@ -33,6 +33,7 @@ namespace SyriLio
             {
                 { "stock_checking", OpenStockChecking },
                 { "off_the_shelf", OpenStockOut },
+                { "no_reserved_outbound", OpenNoReserveStockOut },
                 { "stock_query", OpenStockQuery },
                 { "reserved_outbound", OpenReserveStockOut },
                 { "reserved_outbound_return", OpenReservedOutBoundReturn },
@@ -155,6 +156,14 @@ namespace SyriLio
         private void OpenReserveStockOut()
         {
             new ReserveStockOut { userInfo = userInfo }.ShowDialog();
+        }
+
+        /// <summary>
+        /// 无预留出库
+        /// </summary>
+        private void OpenNoReserveStockOut()
+        {
+            new NoReserveStockOut { userInfo = userInfo }.ShowDialog();
         }
 
         /// <summary>
