@@ -91,8 +91,8 @@ namespace ServerStandIn
             }
             foreach (var take in takes)
             {
-                take.Key["GESME"] = Num(take.Key, "GESME") - take.Value;
-                take.Key["VERME"] = Num(take.Key, "VERME") - take.Value;
+                take.Key["GESME"] = QtyToken(Num(take.Key, "GESME") - take.Value);
+                take.Key["VERME"] = QtyToken(Num(take.Key, "VERME") - take.Value);
             }
             string mblnr = NextNumber("MBLNR"), tanum = NextNumber("TANUM"), lgnum = Str(items[0], "LGNUM");
             ReceiveTransfer(head, items);
