@@ -170,9 +170,9 @@ namespace SyriLio
         /// <returns></returns>
         private StockQueryRequestEntity QueryParameter()
         {
-            // Every HEAD field used here is set on each call, so these fields never keep a value
-            // from an earlier query.
+            // HEAD starts empty on each call, so no field keeps a value from an earlier query.
             StockQueryRequestEntity requestEntity = StockQueryRequestEntity.Instance;
+            requestEntity.HEAD = new StockQueryRequestItem();
             requestEntity.HEAD.LGNUM = userInfo.stockCode;
             requestEntity.HEAD.LGORT = userInfo.stockLocation;
             requestEntity.HEAD.WERKS = userInfo.factoryCode;

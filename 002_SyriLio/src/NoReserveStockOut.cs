@@ -356,6 +356,7 @@ namespace SyriLio
                 // but is marked as failed.
                 mp.success = response.MT_Common_SAP_2_PDA_Response.MSGTYPE.Equals("S");
                 mp.pdaOrderNo = pdaOrderNo;
+                mp.costCenter = first.KOSTL;
                 mp.moveType = moveType.moveCode;
                 string year = response.MT_Common_SAP_2_PDA_Response.MJAHR;
                 // When the reply carries no year, the current year is used as the material
@@ -467,6 +468,7 @@ namespace SyriLio
                 mp.MSGTXT = response.MT_PDA_MM_POSTING_Resp.MSGTXT;
                 mp.success = response.MT_PDA_MM_POSTING_Resp.MSGTYPE.Equals("S");
                 mp.pdaOrderNo = pdaOrderNo;
+                mp.costCenter = first.KOSTL;
                 mp.moveType = moveType.moveCode;
                 string year = response.MT_PDA_MM_POSTING_Resp.MJAHR;
                 mp.materialVoucherYear = string.IsNullOrEmpty(year) ? SyriLio.Common.CommonHandles.GetCurYear() : year;

@@ -243,6 +243,9 @@ namespace SyriLio
                     moveCase.Visible = false;
                     moveResult.Visible = false;
                 }
+                // 原因按行的 moveCause 选中：库存调拨 "2"，生产领用 "1"
+                this.radioButtonAllot.Checked = "2".Equals(modelAndView.moveCause);
+                this.radioButtonPro.Checked = "1".Equals(modelAndView.moveCause);
                 // Special stock and customer apply only to the Materiel business type.
                 if (userInfo.businessType != BusinessEnum.Materiel)
                 {

@@ -1053,6 +1053,7 @@ namespace SyriLio
                     /// 处理后台打印数据
                     ProcessResult processInfo = new ProcessResult();
                     processInfo.MBLNR = result.MT_Common_SAP_2_PDA_Response.MBLNR;
+                    processInfo.TANUM = result.MT_Common_SAP_2_PDA_Response.TANUM;
                     processInfo.MSGTXT = result.MT_Common_SAP_2_PDA_Response.MSGTXT;
                     // Always true on this branch, because only an "S" response reaches it.
                     processInfo.success = result.MT_Common_SAP_2_PDA_Response.MSGTYPE.Equals("S");

@@ -268,6 +268,7 @@ namespace SyriLio
                         PrintBtn.Enabled = true;
                         Entity.Base.ProcessResult processInfo = new Entity.Base.ProcessResult();
                         processInfo.MBLNR = message.MBLNR;
+                        processInfo.TANUM = message.TANUM;
                         processInfo.MSGTXT = builder.ToString();
                         processInfo.success = message.MSGTYPE.Equals("S");
                         processInfo.pdaOrderNo = message.RSNUM;

@@ -401,6 +401,7 @@ namespace SyriLio
             {
           
             }
+            form.Dispose();
 
         }
     }

@@ -76,6 +76,8 @@ namespace SyriLio
             string[] sArray = codes.Split(new char[1] { '-' }, StringSplitOptions.None);
             request.HEAD.MATNR = sArray[0];
             request.HEAD.CHARG = sArray.Length > 1 ? sArray[1] : string.Empty;
+            // 扫描只按物料和批次查询：清空查询窗体设置的其他条件
+            request.HEAD.LGPLA = request.HEAD.MAKTX = request.HEAD.ZZCOMMONNAME = request.HEAD.ZZDRUGSPEC = string.Empty;
             QueryStock();
         }
         #endregion
