@@ -92,6 +92,8 @@ namespace SyriLio
             dataGrid.DataSource = null;
             bindingSource.DataSource = list;
             if (IsHandleCreated) dataGrid.DataSource = bindingSource;
+            // Mono 的 DataGrid 没有行时获得焦点或按键会越界出错：空列表时表格不可用
+            dataGrid.Enabled = list.Count > 0;
             if (list.Count == 0)
             {
                 CommonHandles.Warn("未查询到库存信息。");

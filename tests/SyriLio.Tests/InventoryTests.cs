@@ -30,6 +30,8 @@ namespace SyriLio.Tests
             StandInServer.Instance.ToString();
             Dialogs.Start();
             var user = StandInServer.User();
+            // 之前的库存查询留在共用请求上的批次不能缩小盘点仓位的库存
+            SyriLio.Entity.StockQueryRequestEntity.Instance.HEAD.CHARG = "B2405";
             int step = 0;
             Form firstList = null, firstDisk = null;
             DateTime deadline = DateTime.Now.AddSeconds(60);

@@ -68,5 +68,28 @@ namespace SyriLio.Tests
             settings.UpdateByName("False", "mouldAssembling");
             settings.UpdateByName("0", "InventoryMethod");
         }
+
+        [Fact]
+        public void PasswordChangeReachesTheServerAndItsDialogIsDisposed()
+        {
+            StandInServer.Instance.ToString();
+            Dialogs.Start();
+            Form dialog = null;
+            Dialogs.OnForm = f =>
+            {
+                if (dialog != null || !(f is UpdatePassword) || !f.Visible) return true;
+                dialog = f;
+                Get<TextBox>(f, "OldPasswordTxt").Text = Get<TextBox>(f, "NewPasswordTxt").Text = Get<TextBox>(f, "ConfirmPasswordTxt").Text = "123456";
+                f.BeginInvoke((System.Action)(() => Get<Button>(f, "OkBtn").PerformClick()));
+                return true;
+            };
+            var form = new SettingForm { userInfo = StandInServer.User() };
+            form.Show();
+            Get<Button>(form, "update_password").PerformClick();
+            form.Close();
+
+            Assert.Contains(Dialogs.Messages, m => m.Contains("密码修改成功"));
+            Assert.True(dialog.IsDisposed);
+        }
     }
 }

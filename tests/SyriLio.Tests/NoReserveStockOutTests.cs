@@ -86,7 +86,7 @@ namespace SyriLio.Tests
                 }
                 else if (f is Print)
                 {
-                    printed = Get<ListView>(f, "listView").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + " " + i.SubItems[2].Text).ToList();
+                    printed = Get<ListView>(f, "listView").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + " " + i.SubItems[2].Text + " " + i.SubItems[6].Text).ToList();
                     Click(f, "CloseBtn");
                 }
             });
@@ -101,7 +101,7 @@ namespace SyriLio.Tests
             Assert.Equal("00010003", (string)doc["ZZLLR"]);
             Assert.Equal("1000102003", (string)doc["KOSTL"]);
             Assert.Equal(before - 3, Clabs("S2402"));
-            Assert.Equal(new[] { "成功 " + (string)doc["MBLNR"] }, printed);
+            Assert.Equal(new[] { "成功 " + (string)doc["MBLNR"] + " 1000102003" }, printed);
         }
 
         [Theory]
@@ -122,6 +122,9 @@ namespace SyriLio.Tests
             Dialogs.Answer = DialogResult.No;
             Click(form, "SubmitBtn");
             form.Close();
+            var results = (List<SyriLio.Entity.Base.ProcessResult>)typeof(NoReserveStockOut)
+                .GetProperty("processInfos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+            Assert.Equal(new[] { "1000102002", "1000102003" }, results.Select(r => r.costCenter));
 
             var docs = Issues().Skip(count).ToList();
             Assert.Equal(2, docs.Count);
@@ -180,10 +183,19 @@ namespace SyriLio.Tests
             var form = Open(StandInServer.User("1002"), m => m.moveCode == "311");
             var destination = Get<ComboBox>(form, "PlaceOfDelivery");
             destination.SelectedItem = destination.Items.Cast<StockLocalEntity>().First(x => x.localCode == "1001");
-            bool reasonShown = false;
+            bool reasonShown = false, reasonKept = false;
             OnEachForm(f =>
             {
-                if (f is NoReserveStockOutDetails)
+                if (f is NoReserveStockOutDetails && ((NoReserveStockOutDetails)f).status == RowStatus.Change)
+                {
+                    // 编辑：改数量，原因保持
+                    reasonKept = Get<RadioButton>(f, "radioButtonAllot").Checked;
+                    Click(f, "ModifyBtn");
+                    Get<TextBox>(f, "txtMainNum").Text = "2";
+                    Click(f, "ConfirmBtn");
+                    Click(f, "ReturnBtn");
+                }
+                else if (f is NoReserveStockOutDetails)
                 {
                     Get<TextBox>(f, "txtMaterialCode").Text = "100003";
                     Click(f, "QueryBtn");
@@ -200,13 +212,17 @@ namespace SyriLio.Tests
             });
             Click(form, "ScanBtn");
             Assert.True(Dialogs.Pump(() => Get<BindingSource>(form, "bindingSource").Count == 1), string.Join("|", Dialogs.Messages));
+            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(Get<DataGrid>(form, "dataGrid"), new object[] { EventArgs.Empty });
             Dialogs.Answer = DialogResult.No;
             Click(form, "SubmitBtn");
             form.Close();
 
             Assert.True(reasonShown);
+            Assert.True(reasonKept);
             var item = (JObject)Issues().Skip(count).Single()["ITEM"][0];
             Assert.Equal("2", (string)item["GRUND"]);
+            Assert.Equal(2m, decimal.Parse((string)item["BDMNG"]));
             Assert.Equal("1001", (string)item["UMLGO"]);
         }
 

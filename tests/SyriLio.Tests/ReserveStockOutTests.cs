@@ -89,6 +89,8 @@ namespace SyriLio.Tests
             Assert.Equal(r2402 - 4, Verme("R2402"));
             var print = seen.OfType<Print>().Single();
             Assert.Equal("成功", Get<ListView>(print, "listView").Items[0].SubItems[1].Text);
+            string tanum = (long.Parse((string)StandInServer.Instance.Data["counters"]["TANUM"]) - 1).ToString();
+            Assert.Equal(tanum, Get<ListView>(print, "listView").Items[0].SubItems[3].Text);
             form.Close();
         }
 

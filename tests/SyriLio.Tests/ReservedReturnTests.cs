@@ -50,7 +50,7 @@ namespace SyriLio.Tests
                 {
                     // 是否打印？ answered Yes: the print screen lists the posting's result.
                     var rows = Get<ListView>(f, "listView").Items;
-                    printed = rows.Count == 0 ? "" : rows[0].SubItems[1].Text + " " + rows[0].SubItems[2].Text;
+                    printed = rows.Count == 0 ? "" : rows[0].SubItems[1].Text + " " + rows[0].SubItems[2].Text + " " + rows[0].SubItems[3].Text;
                     f.DialogResult = DialogResult.Cancel;
                 }
                 return true;
@@ -80,7 +80,8 @@ namespace SyriLio.Tests
             Get<Button>(form, "SubmitBtn").PerformClick();
             string mblnr = (string)StandInServer.Instance.Data["counters"]["MBLNR"];
             Assert.Contains(Dialogs.Messages, m => m.Contains("物料凭证号"));
-            Assert.Equal("成功 " + (long.Parse(mblnr) - 1), printed);
+            string tanum = (string)StandInServer.Instance.Data["counters"]["TANUM"];
+            Assert.Equal("成功 " + (long.Parse(mblnr) - 1) + " " + (long.Parse(tanum) - 1), printed);
             Assert.Equal(before + 4, BinStock("01-02-02", "100001", "B2402"));
             Assert.Equal("6", (string)Line("9900000002", "0001")["ENMNG"]);
             Assert.False(Get<Button>(form, "SubmitBtn").Enabled);

@@ -103,18 +103,47 @@ namespace SyriLio.Tests
         }
 
         [Fact]
-        public void StockListWithNoStockSaysSoAndHasNoRows()
+        public void ScanOnTheListQueriesByMaterialAndBatchAlone()
         {
             StandInServer.Instance.ToString();
             Dialogs.Start();
             var request = StockQueryRequestEntity.Instance;
-            request.HEAD = new StockQueryRequestItem { WERKS = "1000", LGNUM = "W01", LGORT = "1001", MATNR = "105009" };
+            request.HEAD = new StockQueryRequestItem { WERKS = "1000", LGNUM = "W01", LGORT = "1001", LGPLA = "01-02-02", MAKTX = "*葡萄糖*" };
+            var list = new StockList(request, null, null);
+            string scanFile = Path.GetTempFileName(), saved = Environment.GetEnvironmentVariable("SCANNER_INPUT");
+            Environment.SetEnvironmentVariable("SCANNER_INPUT", scanFile);
+            File.WriteAllText(scanFile, "100002-G2401");
+            typeof(StockList).GetMethod("ScanEventHandler", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(list, new object[] { list, new KeyEventArgs(Keys.F20) });
+            Environment.SetEnvironmentVariable("SCANNER_INPUT", saved);
+            File.Delete(scanFile);
 
-            var list = new StockList(request, new List<string> { "" }, "^9[\\d]+$");
-
-            Assert.Empty(list.bindingSource);
-            Assert.Contains(Dialogs.Messages, m => m.Contains("未查询到库存"));
+            var row = Assert.Single(list.bindingSource.Cast<StockQueryRespnoseItem>());
+            Assert.Equal("100002 G2401 01-02-01", row.MATNR + " " + row.CHARG + " " + row.LGPLA);
             list.Dispose();
+        }
+
+        [Fact]
+        public void StockQueryOnStoreWithNoStockSaysSoAndStaysOpen()
+        {
+            StandInServer.Instance.ToString();
+            Dialogs.Start();
+            var menu = new SyriLio.Menu(StandInServer.User("1002"));
+            StockList shown = null;
+            Dialogs.OnForm = f =>
+            {
+                if (shown == null && f is StockList && f.Visible)
+                {
+                    shown = (StockList)f;
+                    f.BeginInvoke(Click(f, "cancelBtn"));
+                }
+                return true;
+            };
+            LoginTests.Get<Dictionary<string, Action>>(menu, "jobs")["stock_query"]();
+
+            Assert.Contains(Dialogs.Messages, m => m.Contains("未查询到库存"));
+            Assert.Empty(shown.bindingSource);
+            Assert.Equal(DialogResult.Cancel, shown.DialogResult);
         }
     }
 }
