@@ -428,6 +428,7 @@ namespace SyriLio
             if (userInfo.storageType.Equals(StorTypeEnum.WM.ToString()))
             {
                 StockQueryRequestEntity entity = StockQueryRequestEntity.Instance;
+                entity.HEAD = new StockQueryRequestItem();
                 //仓库号
                 entity.HEAD.LGNUM = this.userInfo.stockCode;
                 entity.HEAD.LGORT = userInfo.stockLocation;

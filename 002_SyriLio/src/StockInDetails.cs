@@ -96,6 +96,7 @@ namespace SyriLio
         {
             Boolean flag = false;
             StockQueryRequestEntity stockQueryRequestEntity = StockQueryRequestEntity.Instance;
+            stockQueryRequestEntity.HEAD = new StockQueryRequestItem();
             stockQueryRequestEntity.HEAD.LGNUM = userInfo.stockCode;
             stockQueryRequestEntity.HEAD.LGORT = userInfo.stockLocation;
             stockQueryRequestEntity.HEAD.WERKS = userInfo.factoryCode;

@@ -30,6 +30,10 @@ namespace SyriLio
         private StockQueryRequestEntity request;
         private List<string> qualityTypes;
         private string cargoPattern;
+        /// <summary>
+        /// 调用方请求中的货位（盘点货位、下架货位），扫描查询时保留
+        /// </summary>
+        private string cargo;
         #endregion
 
         #region 初始化
@@ -39,6 +43,7 @@ namespace SyriLio
             this.request = request;
             this.qualityTypes = qualityTypes;
             this.cargoPattern = cargoPattern;
+            this.cargo = request.HEAD.LGPLA;
             CommonHandles.SetDataGridStyles(dataGrid, new SyriLio.Entity.ColumnStyle[] {
                 new SyriLio.Entity.ColumnStyle("MATNR", "物料编码", 70),
                 new SyriLio.Entity.ColumnStyle("MAKTX", "物料描述", 100),
@@ -76,8 +81,9 @@ namespace SyriLio
             string[] sArray = codes.Split(new char[1] { '-' }, StringSplitOptions.None);
             request.HEAD.MATNR = sArray[0];
             request.HEAD.CHARG = sArray.Length > 1 ? sArray[1] : string.Empty;
-            // 扫描只按物料和批次查询：清空查询窗体设置的其他条件
-            request.HEAD.LGPLA = request.HEAD.MAKTX = request.HEAD.ZZCOMMONNAME = request.HEAD.ZZDRUGSPEC = string.Empty;
+            // 扫描按物料和批次及调用方给定的货位查询：清空查询窗体设置的其他条件
+            request.HEAD.LGPLA = cargo;
+            request.HEAD.MAKTX = request.HEAD.ZZCOMMONNAME = request.HEAD.ZZDRUGSPEC = string.Empty;
             QueryStock();
         }
         #endregion

@@ -175,6 +175,28 @@ namespace SyriLio.Tests
         }
 
         [Fact]
+        public void WmStockQueryIgnoresCriteriaLeftByAnEarlierStockQuery()
+        {
+            StandInServer.Instance.ToString();
+            Dialogs.Start();
+            // 库存查询按规格查询后留在共用请求上的条件
+            StockQueryRequestEntity.Instance.HEAD.ZZDRUGSPEC = "*5ml*";
+            var details = new NoReserveStockOutDetails { userInfo = StandInServer.User("1001"), status = RowStatus.Add, model = new NoReserveStockOutLineModelView(), bwart = new MoveTypeEntity { moveCode = "201" } };
+            details.Show();
+            List<string> listed = null;
+            OnEachForm(f =>
+            {
+                listed = ((StockList)f).bindingSource.Cast<StockQueryRespnoseItem>().Select(x => x.MATNR + " " + x.CHARG + " " + x.LGPLA).ToList();
+                Click(f, "cancelBtn");
+            });
+            Get<TextBox>(details, "txtMaterialCode").Text = "100001";
+            Get<TextBox>(details, "txtBatchNo").Text = "B2401";
+            Click(details, "QueryBtn");
+            details.Close();
+            Assert.Equal(new[] { "100001 B2401 01-01-01" }, listed);
+        }
+
+        [Fact]
         public void MoveReasonChosenReachesTheImPosting()
         {
             StandInServer.Instance.ToString();

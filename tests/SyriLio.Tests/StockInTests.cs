@@ -174,6 +174,10 @@ namespace SyriLio.Tests
             var user = StandInServer.User();
             user.mixedBatchInspection = true;
             user.hybridStorage = HybridStorageEnum.Forbid;
+            // 之前的库存查询留在共用请求上的批次不能缩小混批检查的查询
+            SyriLio.Entity.StockQueryRequestEntity.Instance.HEAD.CHARG = "X0000";
+            // 检查未拦住时上架后的打印窗体关闭，测试失败而不挂起
+            Dialogs.OnForm = f => { f.DialogResult = DialogResult.Cancel; return true; };
             var details = Details(user, "5000000101");
             Get<TextBox>(details, "txtCargo").Text = "01-01-01";
             Get<TextBox>(details, "TxtCurrentNum").Text = "10";

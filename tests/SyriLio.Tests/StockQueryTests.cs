@@ -103,24 +103,35 @@ namespace SyriLio.Tests
         }
 
         [Fact]
-        public void ScanOnTheListQueriesByMaterialAndBatchAlone()
+        public void ScanOnTheListKeepsTheCallersBinAndDropsTheQueryCriteria()
         {
             StandInServer.Instance.ToString();
             Dialogs.Start();
-            var request = StockQueryRequestEntity.Instance;
-            request.HEAD = new StockQueryRequestItem { WERKS = "1000", LGNUM = "W01", LGORT = "1001", LGPLA = "01-02-02", MAKTX = "*葡萄糖*" };
-            var list = new StockList(request, null, null);
-            string scanFile = Path.GetTempFileName(), saved = Environment.GetEnvironmentVariable("SCANNER_INPUT");
-            Environment.SetEnvironmentVariable("SCANNER_INPUT", scanFile);
-            File.WriteAllText(scanFile, "100002-G2401");
-            typeof(StockList).GetMethod("ScanEventHandler", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(list, new object[] { list, new KeyEventArgs(Keys.F20) });
-            Environment.SetEnvironmentVariable("SCANNER_INPUT", saved);
-            File.Delete(scanFile);
+            Func<string, string, string, List<StockQueryRespnoseItem>> scan = (bin, queried, code) =>
+            {
+                var request = StockQueryRequestEntity.Instance;
+                request.HEAD = new StockQueryRequestItem { WERKS = "1000", LGNUM = "W01", LGORT = "1001", LGPLA = bin };
+                var list = new StockList(request, null, null);
+                // 查询窗体设置的条件
+                request.HEAD.LGPLA = queried;
+                request.HEAD.MAKTX = "*葡萄糖*";
+                string scanFile = Path.GetTempFileName(), saved = Environment.GetEnvironmentVariable("SCANNER_INPUT");
+                Environment.SetEnvironmentVariable("SCANNER_INPUT", scanFile);
+                File.WriteAllText(scanFile, code);
+                typeof(StockList).GetMethod("ScanEventHandler", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(list, new object[] { list, new KeyEventArgs(Keys.F20) });
+                Environment.SetEnvironmentVariable("SCANNER_INPUT", saved);
+                File.Delete(scanFile);
+                list.Dispose();
+                return list.bindingSource.Cast<StockQueryRespnoseItem>().ToList();
+            };
 
-            var row = Assert.Single(list.bindingSource.Cast<StockQueryRespnoseItem>());
+            // 库存查询：查询的货位不留给扫描
+            var row = Assert.Single(scan(null, "01-02-02", "100002-G2401"));
             Assert.Equal("100002 G2401 01-02-01", row.MATNR + " " + row.CHARG + " " + row.LGPLA);
-            list.Dispose();
+            // 盘点货位的列表：扫描仍在该货位内查询
+            row = Assert.Single(scan("08-01-01", "08-01-01", "100001"));
+            Assert.Equal("100001 B2405 08-01-01", row.MATNR + " " + row.CHARG + " " + row.LGPLA);
         }
 
         [Fact]
