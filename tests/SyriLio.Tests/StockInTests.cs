@@ -24,14 +24,14 @@ namespace SyriLio.Tests
         }
 
         /// <summary>扫描：写扫描文件，再在窗体上按扫描键（F20）</summary>
-        private static void Scan(Form form, string code)
+        internal static void Scan(Form form, string code)
         {
             File.WriteAllText(Environment.GetEnvironmentVariable("SCANNER_INPUT"), code);
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(form, new object[] { new KeyEventArgs(Keys.F20) });
         }
 
-        private static void Start()
+        internal static void Start()
         {
             StandInServer.Instance.ToString();
             Environment.SetEnvironmentVariable("SCANNER_INPUT", Path.Combine(Path.GetTempPath(), "syrilio-job3-scan.txt"));

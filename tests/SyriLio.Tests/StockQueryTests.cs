@@ -105,8 +105,7 @@ namespace SyriLio.Tests
         [Fact]
         public void ScanOnTheListKeepsTheCallersBinAndDropsTheQueryCriteria()
         {
-            StandInServer.Instance.ToString();
-            Dialogs.Start();
+            StockInTests.Start();
             Func<string, string, string, List<StockQueryRespnoseItem>> scan = (bin, queried, code) =>
             {
                 var request = StockQueryRequestEntity.Instance;
@@ -115,13 +114,7 @@ namespace SyriLio.Tests
                 // 查询窗体设置的条件
                 request.HEAD.LGPLA = queried;
                 request.HEAD.MAKTX = "*葡萄糖*";
-                string scanFile = Path.GetTempFileName(), saved = Environment.GetEnvironmentVariable("SCANNER_INPUT");
-                Environment.SetEnvironmentVariable("SCANNER_INPUT", scanFile);
-                File.WriteAllText(scanFile, code);
-                typeof(StockList).GetMethod("ScanEventHandler", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(list, new object[] { list, new KeyEventArgs(Keys.F20) });
-                Environment.SetEnvironmentVariable("SCANNER_INPUT", saved);
-                File.Delete(scanFile);
+                StockInTests.Scan(list, code);
                 list.Dispose();
                 return list.bindingSource.Cast<StockQueryRespnoseItem>().ToList();
             };
