@@ -40,7 +40,7 @@ namespace SyriLio
         /// <summary>
         /// The checks must pass before the detail dialog opens. A move type is always required. A
         /// recipient (ZZLLR) is required unless the move code is 311. An internal order is required
-        /// when the move type demands one.
+        /// when the move type demands one, and move code 311 requires a destination.
         /// </summary>
         private void AddLine()
         {
@@ -71,6 +71,12 @@ namespace SyriLio
                     return;
                 }
             }
+            // 311 的收货地在添加第一行后随表头锁定，须在此之前选好
+            if (moveType1.moveCode.Equals("311") && PlaceOfDelivery.SelectedIndex == -1)
+            {
+                SyriLio.Common.CommonHandles.Warn("请选择收货地");
+                return;
+            }
             NoReserveStockOutLineModelView model = new NoReserveStockOutLineModelView();
             NoReserveStockOutDetails detail = new NoReserveStockOutDetails();
             detail.userInfo = userInfo;
@@ -87,11 +93,11 @@ namespace SyriLio
                 // The line is added only when the dialog returns OK. After that the header fields
                 // are locked so every line in the batch shares one move type, recipient and order.
                 bindingSource.Add(model);
-                detail.Dispose();
                 // updateHeadEnabledFalse also locks the destination, which the grid's
                 // BindingComplete handler does not touch.
                 updateHeadEnabledFalse();
             }
+            detail.Dispose();
         }
         private void updateHeadEnabledFalse()
         {
@@ -128,6 +134,7 @@ namespace SyriLio
             {
 
             }
+            detail.Dispose();
         }
 
         private void EmployeeQueryBtn_Click(object sender, EventArgs e)
@@ -145,6 +152,7 @@ namespace SyriLio
                 modelView.ORGEH = emp.employeeInfo.OBJID;
                 modelView.ORGTX = emp.employeeInfo.STEXT;
             }
+            emp.Dispose();
         }
 
         private void InnerOrderNoBtn_Click(object sender, EventArgs e)
@@ -158,6 +166,7 @@ namespace SyriLio
                 // sent as AUFNR.
                 modelView.AUFNR = innerOrder.InternalOrderInfo.AUFNR;
             }
+            innerOrder.Dispose();
         }
 
 
@@ -340,10 +349,11 @@ namespace SyriLio
                 request.ITEM = items;
                 string param = JsonConvert.SerializeObject(request);
                 string result = HttpClient.sendPostWithJson(url, param);
-                // An empty reply adds no entry to processInfos, so that group is neither logged
-                // nor shown in the result view.
+                // An empty reply adds a failed entry for the group, so it is logged and shown in
+                // the result view like a rejected one.
                 if (string.IsNullOrEmpty(result))
                 {
+                    processInfos.Add(NoReplyResult(pdaOrderNo, first.KOSTL, moveType.moveCode, param));
                     continue;
                 }
 
@@ -457,9 +467,10 @@ namespace SyriLio
                 request.ITEM = items;
                 string param = JsonConvert.SerializeObject(request);
                 string result = HttpClient.sendPostWithJson(url, param);
-                // As in the WM path, a group with an empty reply is dropped from the results.
+                // As in the WM path, a group with an empty reply is recorded as failed.
                 if (string.IsNullOrEmpty(result))
                 {
+                    processInfos.Add(NoReplyResult(pdaOrderNo, first.KOSTL, moveType.moveCode, param));
                     continue;
                 }
                 NoReservedOutBoundWithIMResponse response = JsonConvert.DeserializeObject<NoReservedOutBoundWithIMResponse>(result);
@@ -493,6 +504,22 @@ namespace SyriLio
 
 
 
+        /// <summary>
+        /// 未收到应答的成本中心组：记为失败，随结果记日志并显示
+        /// </summary>
+        private ProcessResult NoReplyResult(string pdaOrderNo, string costCenter, string moveCode, string param)
+        {
+            ProcessResult mp = new ProcessResult();
+            mp.MBLNR = string.Empty;
+            mp.MSGTXT = "未能从SAP获取到数据，请联系系统管理员。";
+            mp.success = false;
+            mp.pdaOrderNo = pdaOrderNo;
+            mp.costCenter = costCenter;
+            mp.moveType = moveCode;
+            mp.jsonParams = param;
+            return mp;
+        }
+
         private void PrintBtn_Click(object sender, EventArgs e)
         {
             print();
@@ -517,6 +544,7 @@ namespace SyriLio
                     updateHeadEnabledTrue();
                 }
             }
+            print.Dispose();
         }
         /// <summary>
         /// A new head model replaces the old one, which clears the recipient, order and Commit

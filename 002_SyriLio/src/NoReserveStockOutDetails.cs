@@ -117,6 +117,7 @@ namespace SyriLio
                                 // 重新查询
                                 if (CommonHandles.Ask(string.Format("重新查询 {0} 仓位的库存吗？", barcode)) == DialogResult.Yes)
                                 {
+                                    this.txtCargo.Text = barcode;
                                     // 查询库存
                                     this.QueryBtn_Click(null, null);
                                 }
@@ -257,15 +258,17 @@ namespace SyriLio
                 }
                 else
                 {
-                    // Only "B" switches the radio to special stock. Any other value leaves the
-                    // radios as they were, which can carry over from the previous line while
-                    // paging.
+                    // Only "B" switches the radio to special stock. Any other value clears it, so
+                    // a special line does not carry over to the next one while paging.
                     if ("B".Equals(modelAndView.special))
                     {
                         this.specialradio2.Checked = true;
                         this.specialradio1.Checked = false;
                     }
-                    
+                    else
+                    {
+                        this.specialradio2.Checked = false;
+                    }
                 }
         }
 
@@ -445,12 +448,11 @@ namespace SyriLio
                 var scanClsList = new List<string> { string.Empty };
                 var patern = "^9[\\d]+$";
                 // The scanner must be released before StockList is built, because that dialog does
-                // its own active scanning. It is re-initialised only after the dialog path
-                // finishes.
+                // its own active scanning. It is re-initialised once the query has finished.
                 DeinitSupoinScan();// 由于数据窗体有主动扫描的功能要先添加到数据窗体前注销
                 StockList stockList = new StockList(entity, scanClsList, patern);
                 // StockList runs its query when it is constructed. An empty result clears the
-                // inputs and skips the dialog, and the scanner is not re-initialised on this path.
+                // inputs and skips the dialog; the scanner is re-initialised after either path.
                 if (stockList.bindingSource.Count == 0)
                 {
                     this.txtMaterialCode.Text = string.Empty;
@@ -477,19 +479,15 @@ namespace SyriLio
                                 {
                                     CommonHandles.ShowLoading("正在获取物料评估类……");
                                     Dictionary<string, string> AssessmentCategories = Comm.QueryAssessmentCategories(userInfo.factoryCode, respEntity.MATNR);// 获取物料评估类
-                                    // An empty valuation result returns from the whole query
-                                    // handler, not just this row. The scanner is then never
-                                    // re-initialised at the end of this method, and any rows still
-                                    // left in the selection are skipped.
-                                    if (AssessmentCategories.Count == 0) { return; }
+                                    // An empty valuation result skips this row only; the scanner is
+                                    // still re-initialised at the end of this method.
+                                    if (AssessmentCategories.Count == 0) { continue; }
                                     CommonHandles.ShowLoading("正在获取成本中心……");
                                     CostCenterInfo costCenter = Comm.QueryCostCenter(userInfo.companyCode, deptCode, bwart.moveCode, AssessmentCategories["KOSTL"]);
                                     if (null == costCenter)
                                     {
-                                        // A null cost centre also leaves QueryBtn_Click early, so
-                                        // the scanner stays deinitialised and the remaining
-                                        // selected rows are skipped.
-                                        return;
+                                        // A null cost centre also skips just this row.
+                                        continue;
                                     }
                                     // 成本中心
                                     if (status == RowStatus.Add)
@@ -582,11 +580,11 @@ namespace SyriLio
                         }
                         CommonHandles.HideLoading();
                     }
-                    // Sys must come up before Scanner, in the same order as initSupoinScan and the
-                    // reverse of DeinitSupoinScan.
-                    Sys.Initilize();
-                    Scanner.Initilize();
                 }
+                // Sys must come up before Scanner, in the same order as initSupoinScan and the
+                // reverse of DeinitSupoinScan.
+                Sys.Initilize();
+                Scanner.Initilize();
             }
             else if (userInfo.storageType.Equals(StorTypeEnum.IM.ToString()))
             {
@@ -620,15 +618,14 @@ namespace SyriLio
                             {
                                 CommonHandles.ShowLoading("正在获取物料评估类……");
                                 Dictionary<string, string> AssessmentCategories = Comm.QueryAssessmentCategories(userInfo.factoryCode, respEntity.MATNR);// 获取物料评估类
-                                // An empty result returns from the handler before Sys/Scanner are
-                                // re-initialised at the end, so scanning stays off after this
-                                // path.
-                                if (AssessmentCategories.Count == 0) { return; }
+                                // An empty result skips this row; Sys/Scanner are still
+                                // re-initialised at the end.
+                                if (AssessmentCategories.Count == 0) { continue; }
                                 CommonHandles.ShowLoading("正在获取成本中心……");
                                 CostCenterInfo costCenter = Comm.QueryCostCenter(userInfo.companyCode, deptCode, bwart.moveCode, AssessmentCategories["KOSTL"]);
                                 if (null == costCenter)
                                 {
-                                    return;
+                                    continue;
                                 }
                                 // 成本中心
                                 if (status == RowStatus.Add)

@@ -642,6 +642,8 @@ namespace SyriLio
             if (bs.Count == 0)
             {
                 CommonHandles.Warn( "请先查询预留单");
+                SalesPoint.Device.Core.Sys.Initilize();
+                SalesPoint.Device.Scan.Scanner.Initilize();
                 return;
             }
 
@@ -736,6 +738,7 @@ namespace SyriLio
                 /**返回过账日期*/
                 postDate.Value = query.modelAndView.orderDate;
             }
+            query.Dispose();
             SalesPoint.Device.Core.Sys.Initilize();
             SalesPoint.Device.Scan.Scanner.Initilize();
         }
@@ -1084,6 +1087,8 @@ namespace SyriLio
                 CommonHandles.Warn(MSGTXT);
 
                 log.Message = MSGTXT;
+
+                HttpClient.HttpAsyncRequest(new HttpClient.AsyncRequestCallback(logCallBack), JsonConvert.SerializeObject(log));
             }
         }
 

@@ -114,8 +114,8 @@ namespace SyriLio
                     List<ReserveStockOutModelView> list = new List<ReserveStockOutModelView>();
 
                     // Keeps lines at the user's storage location or with no location, one group
-                    // per reservation number. The empty check above runs before this filter, so if
-                    // every line is at another location the grid stays empty with no warning.
+                    // per reservation number. If every line is at another location, the same
+                    // warning as above is shown.
                     var outl = from n in stockLine
                                where userInfo.stockLocation.Equals(n.LGORT) || string.IsNullOrEmpty(n.LGORT)
                                group n by n.RSNUM into vir
@@ -144,6 +144,12 @@ namespace SyriLio
                         outView.UMLGO = head.UMLGO;
                         outView.LGOBE = head.LGOBE;
                         list.Add(outView);
+                    }
+
+                    if (list.Count == 0)
+                    {
+                        CommonHandles.Warn("没有检索到可操作的数据");
+                        return;
                     }
 
                     bindingSource.DataSource = list;

@@ -262,5 +262,130 @@ namespace SyriLio.Tests
             Click(form, "confirmBtn");
             Assert.Equal("退货", box.Text);
         }
+
+        [Fact]
+        public void TransferWithoutDestinationIsRefusedBeforeALineIsAdded()
+        {
+            StandInServer.Instance.ToString();
+            Dialogs.Start();
+            var form = Open(StandInServer.User("1002"), m => m.moveCode == "311");
+            bool detailsOpened = false;
+            OnEachForm(f => { detailsOpened = true; f.DialogResult = DialogResult.Cancel; });
+            Click(form, "ScanBtn");
+            form.Close();
+            Assert.False(detailsOpened);
+            Assert.Contains("警告: 请选择收货地", Dialogs.Messages);
+        }
+
+        [Fact]
+        public void GroupWithNoReplyIsShownAsFailed()
+        {
+            StandInServer.Instance.ToString();
+            Dialogs.Start();
+            var form = Open(StandInServer.User("1002"), CostCentreType);
+            Get<BindingSource>(form, "bindingSource").Add(new NoReserveStockOutLineModelView { MATNR = "100003", CHARG = "C2402", BDMNG = 1, MEINS = "EA", KOSTL = "1000102002" });
+            List<string> printed = null;
+            OnEachForm(f =>
+            {
+                printed = Get<ListView>(f, "listView").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + " " + i.SubItems[6].Text).ToList();
+                Click(f, "CloseBtn");
+            });
+            var settings = new SyriLio.DataSet.SystemInfoTableAdapters.SystemInfoTableAdapter();
+            settings.UpdateByName("127.0.0.1:1", "ipSap");
+            try
+            {
+                Click(form, "SubmitBtn");
+            }
+            finally
+            {
+                settings.UpdateByName(StandInServer.Address, "ipSap");
+            }
+            form.Close();
+            Assert.Equal(new[] { "失败 1000102002" }, printed);
+        }
+
+        /// <summary>
+        /// Writes a barcode to the scanner file and waits until the stand-in scanner's scan key has been handled.
+        /// The stand-in presses the key only for a barcode other than the one it pressed last, so each case scans its own.
+        /// </summary>
+        static bool Scanned(string barcode, Func<bool> handled)
+        {
+            System.IO.File.WriteAllText(Environment.GetEnvironmentVariable("SCANNER_INPUT"), barcode);
+            return Dialogs.Pump(handled, 3000);
+        }
+
+        [Theory]
+        [InlineData("1001", "999999", "", "100003-C2401")]          // 码垛：查无库存
+        [InlineData("1001", "105001", "50000102", "100003")]        // 码垛：物料无评估类
+        [InlineData("1002", "100004", "50009999", "100003-C2402")]  // 非码垛：部门无成本中心
+        public void ScannerStaysOnAfterAQueryThatFillsNoLine(string location, string material, string dept, string barcode)
+        {
+            StockInTests.Start();
+            var details = new NoReserveStockOutDetails { userInfo = StandInServer.User(location), status = RowStatus.Add, model = new NoReserveStockOutLineModelView(), deptCode = dept, bwart = new MoveTypeEntity { moveCode = "201", costCenter = true } };
+            details.Show();
+            var lists = new List<Form>();
+            OnEachForm(f =>
+            {
+                lists.Add(f);
+                if (lists.Count > 1) f.DialogResult = DialogResult.Cancel;
+                else if (f is StockList) Click(f, "confirmBtn");
+                else
+                {
+                    Get<ListView>(f, "listView").Items[0].Checked = true;
+                    Click(f, "ConfirmBtn");
+                }
+            });
+            var materialBox = Get<TextBox>(details, "txtMaterialCode");
+            materialBox.Text = material;
+            Click(details, "QueryBtn");
+            int queried = lists.Count;
+            materialBox.Focus();
+            bool scanned = Scanned(barcode, () => lists.Count > queried);
+            details.Close();
+            Assert.Equal(dept.Length > 0 ? 1 : 0, queried);
+            Assert.True(scanned, string.Join("|", Dialogs.Messages));
+        }
+
+        [Fact]
+        public void ScanningAnotherBinRequeriesThatBin()
+        {
+            StockInTests.Start();
+            var details = new NoReserveStockOutDetails { userInfo = StandInServer.User("1001"), status = RowStatus.Add, model = new NoReserveStockOutLineModelView(), bwart = new MoveTypeEntity { moveCode = "201" } };
+            details.Show();
+            var bins = new List<string>();
+            OnEachForm(f =>
+            {
+                bins.Add(string.Join(",", ((StockList)f).bindingSource.Cast<StockQueryRespnoseItem>().Select(x => x.LGPLA).Distinct()));
+                Click(f, "confirmBtn");
+            });
+            Get<TextBox>(details, "txtMaterialCode").Text = "100002";
+            Get<TextBox>(details, "txtBatchNo").Text = "G2401";
+            Click(details, "QueryBtn");
+            // 换仓位：清掉批次，扫描另一个仓位并确认重新查询
+            Get<TextBox>(details, "txtBatchNo").Text = string.Empty;
+            Get<TextBox>(details, "txtCargo").Focus();
+            StockInTests.Scan(details, "01-02-02");
+            details.Close();
+            Assert.Equal(new[] { "01-02-01", "01-02-02" }, bins);
+        }
+
+        [Fact]
+        public void PagingFromASpecialStockLineToANormalOneKeepsItNormal()
+        {
+            StandInServer.Instance.ToString();
+            Dialogs.Start();
+            var user = StandInServer.User("1001");
+            user.businessType = BusinessEnum.Materiel;
+            var normal = new NoReserveStockOutLineModelView { MATNR = "100001", CHARG = "B2402", LGPLA = "01-01-02", BDMNG = 1, VERME = 5 };
+            var lines = new List<NoReserveStockOutLineModelView> { new NoReserveStockOutLineModelView { MATNR = "100001", CHARG = "B2401", LGPLA = "01-01-01", BDMNG = 1, VERME = 5, special = "B", customer = "K001" }, normal };
+            var details = new NoReserveStockOutDetails(new BindingSource { DataSource = lines }) { userInfo = user, status = RowStatus.Change, bwart = new MoveTypeEntity { moveCode = "201" } };
+            details.Show();
+            Click(details, "NextBtn");
+            Click(details, "ModifyBtn");
+            Click(details, "ConfirmBtn");
+            details.Close();
+            Assert.Equal(RowStatus.Change, normal.status);
+            Assert.True(string.IsNullOrEmpty(normal.special));
+        }
     }
 }

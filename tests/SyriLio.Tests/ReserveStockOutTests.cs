@@ -141,5 +141,22 @@ namespace SyriLio.Tests
             Assert.Equal(mblnr, StandInServer.Instance.Data["counters"]["MBLNR"].ToString());
             form.Close();
         }
+
+        [Fact]
+        public void ScanStillWorksAfterEditingBeforeAnyReservationIsLoaded()
+        {
+            StockInTests.Start();
+            DriveDialogs(new Queue<string>(), new List<Form>());
+            var form = new ReserveStockOut { userInfo = StandInServer.User("1001") };
+            form.Show();
+            Get<Button>(form, "EditBtn").PerformClick();
+            Assert.Contains("警告: 请先查询预留单", Dialogs.Messages);
+
+            Get<TextBox>(form, "TxtOrderNo").Focus();
+            File.WriteAllText(Environment.GetEnvironmentVariable("SCANNER_INPUT"), "0010000008");
+            bool scanned = Dialogs.Pump(() => Get<BindingSource>(form, "bindingSource").Count == 2, 3000);
+            form.Close();
+            Assert.True(scanned, string.Join("|", Dialogs.Messages));
+        }
     }
 }
