@@ -50,9 +50,10 @@ namespace SyriLio
 
         private void ScanEventHandler(object sender, KeyEventArgs e)
         {
+            if (!Comm.keys.Contains(e.KeyValue)) return;
             string scanResult = Scanner.StartScanDim2(ScanType.All);
 
-            if (Comm.keys.Contains(e.KeyValue) && !string.IsNullOrEmpty(scanResult.Trim()))
+            if (!string.IsNullOrEmpty(scanResult.Trim()))
             {
             }
         }
@@ -113,13 +114,13 @@ namespace SyriLio
         }
         /// <summary>
         /// Fields are copied to the current row only after Verification passes. On failure the row
-        /// keeps its earlier values and status.
+        /// keeps its earlier values and status, and false is returned.
         /// </summary>
-        private void saveRow()
+        private bool saveRow()
         {
             if (!this.Verification())
             {
-                return;
+                return false;
             }
             else
             {
@@ -149,12 +150,14 @@ namespace SyriLio
                 }
                 (this.bindingSource.Current as InventoryMoveEntity).status = RowStatus.Change;
             }
+            return true;
         }
 
         #region 事件
         private void ConfirmBtn_Click(object sender, EventArgs e)
         {
-            saveRow();
+            // A row that fails Verification stays on screen with the user's edits.
+            if (!saveRow()) return;
 
             // The form closes with OK only once no row is left with status Nothing. Until then
             // each confirm moves on to the next row, so every row must be saved through saveRow at
@@ -295,6 +298,7 @@ namespace SyriLio
                 // putSpace is replaced only when the lookup dialog returns OK.
                 this.putSpace.Text = adviseCargo.adviseCargoInfo.LGPLA;
             }
+            adviseCargo.Dispose();
         }
 
         /// <summary>

@@ -80,11 +80,12 @@ namespace SyriLio
 
         private void ScanEventHandler(object sender, KeyEventArgs e)
         {
-            // Reads whatever the scanner returned for this key press. A trigger key with a '-' in
-            // the content counts as an order lookup; a trigger key without one is treated as a
-            // storage location. Other keys leave the form as it is.
+            // Only a trigger key reads the scanner. Content with a '-' counts as an order lookup;
+            // content without one is treated as a storage location. Other keys leave the form as
+            // it is.
+            if (!Comm.keys.Contains(e.KeyValue)) return;
             string content = SalesPoint.Device.Scan.Scanner.StartScanDim2(SalesPoint.Device.Scan.ScanType.All);
-            if (Comm.keys.Contains(e.KeyValue) && content.Contains("-"))
+            if (content.Contains("-"))
             {//含有‘-’，进行列表查询
                 // Only the first two parts are used: material code before the '-', batch after it.
                 // Any further parts are ignored.
@@ -92,7 +93,7 @@ namespace SyriLio
 
                 query(strs[0], strs[1], moveTypeComBox.SelectedValue.ToString());
             }
-            else if (Comm.keys.Contains(e.KeyValue))
+            else
             {
                 StockLocation.Text = content.Trim();
             }
@@ -241,9 +242,7 @@ namespace SyriLio
                 }
                 else
                 {
-                    // Holds only the result of this submission, so Print covers the latest posted
-                    // receipt, not earlier ones.
-                    if (null == processInfos) { processInfos = new List<ProcessResult>(); } else { processInfos.Clear(); }
+                    if (null == processInfos) { processInfos = new List<ProcessResult>(); }
 
                     CommonHandles.ShowLoading();
 
@@ -333,6 +332,9 @@ namespace SyriLio
 
                                 jsonParams = requestStr
                             };
+                            // Holds only the latest posted receipt, so Print covers it, not
+                            // earlier ones; a rejected submit keeps the last one.
+                            processInfos.Clear();
                             processInfos.Add(processInfo);
 
                             // Answering Yes clears the lines for the next order. Header fields and

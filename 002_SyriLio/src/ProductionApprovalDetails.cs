@@ -119,8 +119,8 @@ namespace SyriLio
             specification.Text = line.ZZPACKINGSPEC;
             type.Text = line.ZZTYPE;
             // quantity is declared outside the first try so the pack-count block below divides the
-            // same value; if conversion fails there, quantity keeps line.quantity while the box
-            // shows "0".
+            // same value; if conversion fails there, quantity keeps line.quantity and the box
+            // shows it.
             decimal quantity = line.quantity;
             try
             {
@@ -136,7 +136,7 @@ namespace SyriLio
             }
             catch (Exception)
             {
-                number.Text = "0";
+                number.Text = quantity.ToString();
             }
             try
             {
@@ -201,6 +201,9 @@ namespace SyriLio
         {
             if (!verify())
                 return;
+            // Recomputes the pack count from the quantity as Enter does, so a quantity typed
+            // without Enter is not saved with the previous pack count.
+            number_KeyUp(number, new KeyEventArgs(Keys.Enter));
             saveRow();
 
             // The form closes with OK only once no line in the list is still in the Nothing state;
@@ -231,6 +234,10 @@ namespace SyriLio
             {
                 result = false;
                 CommonHandles.Warn("数量不能为空");
+            } else if (!CommonHandles.isDecimal(number.Text))
+            {
+                result = false;
+                CommonHandles.Warn("数量输入不正确。");
             } else if (string.IsNullOrEmpty(postDate.Value.ToString()))
             {
                 result = false;
@@ -249,16 +256,17 @@ namespace SyriLio
 
         private void number_KeyUp(object sender, KeyEventArgs e)
         {
-            // The pack count is recalculated only on Enter; typing without Enter leaves piece
-            // showing the previous value, and that stale value is what saveRow stores.
+            // The pack count is recalculated on Enter, and by ConfirmBtn_Click before saveRow;
+            // typing without Enter leaves piece showing the previous value until then.
             if (e.KeyCode == System.Windows.Forms.Keys.Enter)
             {
                 TextBox textBox = sender as TextBox;
                 if (CommonHandles.isDecimal(textBox.Text))
                 {
-                    decimal zzouterpack = Convert.ToDecimal((bindingSource.Current as ProductionApprovalLine).ZZOUTERPACK);
-                    // A zero pack size leaves the pack count unchanged instead of dividing by
-                    // zero.
+                    decimal zzouterpack;
+                    decimal.TryParse((bindingSource.Current as ProductionApprovalLine).ZZOUTERPACK, out zzouterpack);
+                    // A zero, empty or non-numeric pack size leaves the pack count unchanged
+                    // instead of dividing by zero.
                     if(zzouterpack != 0)
                     {
                         decimal number = Convert.ToDecimal(textBox.Text);
@@ -382,6 +390,7 @@ namespace SyriLio
             {
 
             }
+            remarkRefForm.Dispose();
         }
 
         private void sterilizationNumberTitle_Click(object sender, EventArgs e)
@@ -395,6 +404,7 @@ namespace SyriLio
             {
 
             }
+            sterilizationRefForm.Dispose();
         }
         #endregion
 

@@ -47,11 +47,11 @@ namespace SyriLio
 
         private void ScanEventHandler(object sender, KeyEventArgs e)
         {
-            // The scan is read on every key press, before the key is checked. Only a key in
-            // Comm.keys, with the location box focused and a non-blank code, goes on to the server
-            // lookup.
+            // The scan is read only for a key in Comm.keys. With the location box focused and a
+            // non-blank code it goes on to the server lookup.
+            if (!Comm.keys.Contains(e.KeyValue)) return;
             string code = SalesPoint.Device.Scan.Scanner.StartScanDim2(SalesPoint.Device.Scan.ScanType.Any);
-            if (Comm.keys.Contains(e.KeyValue) && txtCargo.Focused && !string.IsNullOrEmpty(code.Trim()))
+            if (txtCargo.Focused && !string.IsNullOrEmpty(code.Trim()))
             {
                 // The box is emptied before the lookup. The scanned code is written back only when
                 // the server confirms the location exists, so a failed or unknown scan leaves the
@@ -90,7 +90,7 @@ namespace SyriLio
         /// Applies the mixed-batch rule for the scanned location and material. True lets the submit
         /// continue. With None the check always passes. With Tips, existing stock at the location
         /// asks the user whether to continue. With Forbid, existing stock blocks the submit. A null
-        /// query result lets the submit continue in both modes.
+        /// or empty query result lets the submit continue in both modes.
         /// </summary>
         private Boolean HybridStorageVerification()
         {
@@ -123,11 +123,7 @@ namespace SyriLio
                 }
                 else
                 {
-                    if (list == null)
-                    {
-                        return true;
-                    }
-
+                    return true;
                 }
             }
             else if (userInfo.hybridStorage == HybridStorageEnum.Forbid)
@@ -139,10 +135,7 @@ namespace SyriLio
                 }
                 else
                 {
-                    if (list == null)
-                    {
-                        return true;
-                    }
+                    return true;
                 }
             }
             else if (userInfo.hybridStorage == HybridStorageEnum.None)
@@ -174,14 +167,11 @@ namespace SyriLio
                 this.label3.Text = item.OnShelves.ToString();
 
                 // A ZZPACKAGING value of "X" marks a combined-box line. Its batch and quantity
-                // fields are shown only in that case.
-                if (!item.ZZPACKAGING.Equals("X"))
-                {
-                    this.ZZLICHA_MAIN.Enabled = false;
-                    this.ZZMENGE_MAIN.Enabled = false;
-                    this.ZZLICHA_AUXILIARY.Enabled = false;
-                    this.ZZMENGE_AUXILIARY.Enabled = false;
-                }
+                // fields are enabled and filled only in that case; other lines show them empty.
+                this.ZZLICHA_MAIN.Enabled = item.ZZPACKAGING.Equals("X");
+                this.ZZMENGE_MAIN.Enabled = item.ZZPACKAGING.Equals("X");
+                this.ZZLICHA_AUXILIARY.Enabled = item.ZZPACKAGING.Equals("X");
+                this.ZZMENGE_AUXILIARY.Enabled = item.ZZPACKAGING.Equals("X");
                 this.ZZPACKAGING.Checked = item.ZZPACKAGING.Equals("X");
                 if (item.ZZPACKAGING.Equals("X"))
                 {
@@ -189,6 +179,13 @@ namespace SyriLio
                     this.ZZMENGE_MAIN.Text = item.ZZMENGE_MAIN;
                     this.ZZLICHA_AUXILIARY.Text = item.ZZLICHA_AUXILIARY;
                     this.ZZMENGE_AUXILIARY.Text = item.ZZMENGE_AUXILIARY;
+                }
+                else
+                {
+                    this.ZZLICHA_MAIN.Text = string.Empty;
+                    this.ZZMENGE_MAIN.Text = string.Empty;
+                    this.ZZLICHA_AUXILIARY.Text = string.Empty;
+                    this.ZZMENGE_AUXILIARY.Text = string.Empty;
                 }
 
                 MaterialUnitEntity main = new MaterialUnitEntity();
@@ -317,13 +314,14 @@ namespace SyriLio
                         ClearData();
 
                         // The line is finished when nothing remains open. It is removed, and the
-                        // screen moves to the next line or closes with OK after the last one.
+                        // screen shows the line that takes its place or closes with OK after the
+                        // last one.
                         if (inLine.OFMEA == 0)
                         {
                             bindingSource.RemoveCurrent();
                             if (bindingSource.Count > 0)
                             {
-                                NextRecord();
+                                Init(bindingSource.Current as StockInLine);
                             }
                             else
                             {
@@ -407,6 +405,7 @@ namespace SyriLio
                 // Removes the second tab, the combined-box page, when the user may not see it.
                 // This must run before Init fills the controls.
                 this.tabControl.TabPages.RemoveAt(1);
+                tabControl.ResumeLayout(true);
             }
             Init(bindingSource.Current as StockInLine);
         }

@@ -319,12 +319,12 @@ namespace SyriLio
         private void ScanEventHandler(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             #region 处理扫描枪逻辑
-            //设置扫描类型
-            string resu = Scanner.StartScanDim2((ScanType)(-1), Encoding.UTF8);
-            // A read result is used only for keys listed in Comm.keys while the task-number box
-            // has focus. Any other key press discards it.
+            // The scanner is read only for keys listed in Comm.keys, and the result is used only
+            // while the task-number box has focus.
             if (SyriLio.Common.Comm.keys.Contains(e.KeyValue))
             {
+                //设置扫描类型
+                string resu = Scanner.StartScanDim2((ScanType)(-1), Encoding.UTF8);
                 if (TxtTaskNo.Focused)
                 {
                     if (!string.IsNullOrEmpty(resu.Trim()))//处理扫描枪逻辑

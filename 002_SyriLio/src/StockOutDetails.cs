@@ -36,10 +36,11 @@ namespace SyriLio
 
         private void ScanEventHandler(object sender, KeyEventArgs e)
         {
-            // The scanner is read on every key press before the key is checked. A scan is handled
-            // only when the key is in Comm.keys and the barcode is not blank.
+            // The scanner is read only for a key in Comm.keys, and a scan is handled only when the
+            // barcode is not blank.
+            if (!Comm.keys.Contains(e.KeyValue)) return;
             string barcode = SalesPoint.Device.Scan.Scanner.StartScanDim2(SalesPoint.Device.Scan.ScanType.None);
-            if (Comm.keys.Contains(e.KeyValue) && !string.IsNullOrEmpty(barcode.Trim()))
+            if (!string.IsNullOrEmpty(barcode.Trim()))
             {
                 if (txtCargo.Focused)
                 {
@@ -115,14 +116,12 @@ namespace SyriLio
                 labelStatus.Text = item.Status.ToString();
                 TextMEINS.Text = item.MEINS_TXT;
 
-                // The packing fields take values only when the line's ZZPACKAGING flag is "X".
-                if (!item.ZZPACKAGING.Equals("X"))
-                {
-                    ZZLICHA_MAIN.Enabled = false;
-                    ZZMENGE_MAIN.Enabled = false;
-                    ZZLICHA_AUXILIARY.Enabled = false;
-                    ZZMENGE_AUXILIARY.Enabled = false;
-                }
+                // The packing fields are enabled and take values only when the line's ZZPACKAGING
+                // flag is "X"; other lines show them empty.
+                ZZLICHA_MAIN.Enabled = item.ZZPACKAGING.Equals("X");
+                ZZMENGE_MAIN.Enabled = item.ZZPACKAGING.Equals("X");
+                ZZLICHA_AUXILIARY.Enabled = item.ZZPACKAGING.Equals("X");
+                ZZMENGE_AUXILIARY.Enabled = item.ZZPACKAGING.Equals("X");
 
                 ZZPACKAGING.Checked = item.ZZPACKAGING.Equals("X");
 
@@ -132,6 +131,13 @@ namespace SyriLio
                     ZZMENGE_MAIN.Text = item.ZZMENGE_MAIN;
                     ZZLICHA_AUXILIARY.Text = item.ZZLICHA_AUXILIARY;
                     ZZMENGE_AUXILIARY.Text = item.ZZMENGE_AUXILIARY;
+                }
+                else
+                {
+                    ZZLICHA_MAIN.Text = string.Empty;
+                    ZZMENGE_MAIN.Text = string.Empty;
+                    ZZLICHA_AUXILIARY.Text = string.Empty;
+                    ZZMENGE_AUXILIARY.Text = string.Empty;
                 }
 
             }
@@ -228,11 +234,14 @@ namespace SyriLio
                 Init(bindingSource.Current as StockOutLine);
                 //分两种情况 - 最后一条返回 or 移除当前 - 自动跳转
                 bindingSource.RemoveCurrent();
-                // After the last line is removed the form closes with OK. Otherwise it moves on
-                // and clears the scan boxes.
+                // After the last line is removed the form closes with OK. Otherwise it shows the
+                // line that takes the removed one's place and clears the scan boxes.
                 if (bindingSource.Count > 0)
                 {
-                    NextRecord();
+                    Init(bindingSource.Current as StockOutLine);
+                    textMaterialCode.Text = String.Empty;
+                    textBatchCode.Text = String.Empty;
+                    txtCargo.Text = String.Empty;
                 }
                 else
                 {

@@ -56,10 +56,11 @@ namespace SyriLio
         /// </summary>
         private void ScanEventHandler(object sender, KeyEventArgs e)
         {
+            if (!Comm.keys.Contains(e.KeyValue)) return;
             string codes = Scanner.StartScanDim2(ScanType.All);
 
 
-            if ((Comm.keys.Contains(e.KeyValue)) && (TxtMaterialCode.Focused || TxtBatchCode.Focused || TxtCargo.Focused) && (!string.IsNullOrEmpty(codes.Trim())))
+            if ((TxtMaterialCode.Focused || TxtBatchCode.Focused || TxtCargo.Focused) && (!string.IsNullOrEmpty(codes.Trim())))
             {
                 if (TxtMaterialCode.Focused || TxtBatchCode.Focused)
                 {
@@ -141,9 +142,11 @@ namespace SyriLio
             }
 
             modelAndView.MATNR = TxtMaterialCode.Text.Trim();
-            modelAndView.MAKTX = string.IsNullOrEmpty(TxtMaterialDesc.Text.Trim()) ? string.Empty : string.Format("*{0}*", TxtMaterialDesc.Text);
-            modelAndView.ZZDRUGSPEC = string.IsNullOrEmpty(TxtSpecifications.Text.Trim()) ? string.Empty : string.Format("*{0}*", TxtSpecifications.Text);
-            modelAndView.ZZCOMMONNAME = string.IsNullOrEmpty(TxtGenericName.Text.Trim()) ? string.Empty : string.Format("*{0}*", TxtGenericName.Text);
+            // Load puts the starred patterns back into the boxes; the stars are taken off before
+            // wrapping again, so a reopened query keeps the same pattern.
+            modelAndView.MAKTX = string.IsNullOrEmpty(TxtMaterialDesc.Text.Trim()) ? string.Empty : string.Format("*{0}*", TxtMaterialDesc.Text.Trim('*'));
+            modelAndView.ZZDRUGSPEC = string.IsNullOrEmpty(TxtSpecifications.Text.Trim()) ? string.Empty : string.Format("*{0}*", TxtSpecifications.Text.Trim('*'));
+            modelAndView.ZZCOMMONNAME = string.IsNullOrEmpty(TxtGenericName.Text.Trim()) ? string.Empty : string.Format("*{0}*", TxtGenericName.Text.Trim('*'));
             modelAndView.CHARG = string.IsNullOrEmpty(TxtBatchCode.Text.Trim()) ? string.Empty : string.Format("{0}", TxtBatchCode.Text);
             modelAndView.LGPLA = TxtCargo.Text.Trim();
 

@@ -55,14 +55,15 @@ namespace SyriLio
         }
 
         /// <summary>
-        /// The scan read runs on every key press before the key is checked. Only a key in Comm.keys
-        /// with non-blank data is used: it fills the focused text box, then submits. If the date
+        /// The scan is read only for a key in Comm.keys, and only non-blank data is used: it fills
+        /// the focused text box, then submits. If the date
         /// picker has focus, no box is filled, but the form still submits.
         /// </summary>
         private void ScanEventHandler(object sender, KeyEventArgs e)
         {
+            if (!Comm.keys.Contains(e.KeyValue)) return;
             var strScanData = Scanner.StartScanDim2(ScanType.DECODER_ALL);
-            if (Comm.keys.Contains(e.KeyValue) && !string.IsNullOrEmpty(strScanData.Trim()))
+            if (!string.IsNullOrEmpty(strScanData.Trim()))
             {
                 if (BillNo.Focused)
                 {

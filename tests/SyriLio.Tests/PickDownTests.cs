@@ -139,5 +139,54 @@ namespace SyriLio.Tests
             Assert.DoesNotContain(Dialogs.Messages, m => m.Contains("下架确认成功"));
             Assert.Equal("", (string)Task("3000000003")["PQUIT"]);
         }
+    
+
+        private static StockOutDetails Details(params StockOutLine[] lines)
+        {
+            var form = new StockOutDetails { userInfo = User(), bindingSource = new BindingSource { DataSource = new List<StockOutLine>(lines) } };
+            form.Show();
+            return form;
+        }
+
+        [Fact]
+        public void AConfirmedLineIsFollowedByTheNextOfThreeLines()
+        {
+            StandInServer.Instance.ToString();
+            Dialogs.Start();
+            // 替身上新增任务 3000000093（复制 3000000003），其后两行为 3000000001 的行（不过账）
+            var row = (JObject)Task("3000000003").DeepClone();
+            row["TANUM"] = "3000000093";
+            StandInServer.Instance.Table("pickTasks").Add(row);
+            var next = StandInServer.Instance.Where("pickTasks", "TANUM", "3000000001");
+            var form = Details(row.ToObject<StockOutLine>(), next[0].ToObject<StockOutLine>(), next[1].ToObject<StockOutLine>());
+            Get<TextBox>(form, "txtCargo").Text = "01-01-02";
+            Get<TextBox>(form, "textMaterialCode").Text = "100001";
+            Get<TextBox>(form, "textBatchCode").Text = "B2402";
+            Click(form, "SubmitBtn");
+            Assert.Equal("X", (string)Task("3000000093")["PQUIT"]);
+            // 下一行（B2401）接替已下架的行，不被跳过
+            Assert.Equal("B2401", Get<Label>(form, "TxtBatch").Text);
+            form.Close();
+        }
+
+        [Fact]
+        public void PackingFieldsFollowTheLineShown()
+        {
+            StandInServer.Instance.ToString();
+            Dialogs.Start();
+            var plain = Task("3000000003").ToObject<StockOutLine>();
+            var packed = Task("3000000002").ToObject<StockOutLine>();
+            packed.ZZPACKAGING = "X";
+            packed.ZZLICHA_MAIN = "M2403";
+            var form = Details(plain, packed);
+            var main = Get<TextBox>(form, "ZZLICHA_MAIN");
+            Click(form, "NextBtn");
+            Assert.True(main.Enabled);
+            Assert.Equal("M2403", main.Text);
+            Click(form, "previousBtn");
+            Assert.False(main.Enabled);
+            Assert.Equal("", main.Text);
+            form.Close();
+        }
     }
 }

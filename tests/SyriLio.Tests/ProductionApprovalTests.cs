@@ -145,5 +145,77 @@ namespace SyriLio.Tests
             Assert.Equal("0", ServerStandIn.StandIn.Str(Order("1000000104"), "WEMNG"));
             Assert.Null(StandInServer.Instance.Find("imStock", "MATNR", "900001", "CHARG", "P2504"));
         }
+    
+
+        [Fact]
+        public void AKeyTypedBeforeTheScanKeyLeavesTheScanForIt()
+        {
+            Start();
+            var form = new ProductionApproval { userInfo = StandInServer.User("1002") };
+            form.Show();
+            Scan(form, "1002", Keys.A);
+            Raise(form, "OnKeyDown", new KeyEventArgs(Keys.F20));
+            Assert.Equal("1002", LoginTests.Get<TextBox>(form, "StockLocation").Text);
+            form.Close();
+        }
+
+        static ProductionApprovalDetails Details(ProductionApprovalLine line)
+        {
+            var details = new ProductionApprovalDetails
+            {
+                userInfo = StandInServer.User("1002"),
+                bindingSource = new BindingSource { DataSource = new List<ProductionApprovalLine> { line } }
+            };
+            details.Show();
+            return details;
+        }
+
+        [Fact]
+        public void AQuantityThatIsNoNumberIsRefused()
+        {
+            Start();
+            var line = new ProductionApprovalLine { MATNR = "900001", CHARG = "P2504", PSMNG = "100", WEMNG = "0", ZZOUTERPACK = "12" };
+            var details = Details(line);
+            LoginTests.Get<TextBox>(details, "number").Text = "1-2";
+            LoginTests.Get<Button>(details, "putawayBtn").PerformClick();
+            Assert.Contains(Dialogs.Messages, m => m.Contains("数量输入不正确"));
+            Assert.Equal(RowStatus.Nothing, line.status);
+            details.Close();
+        }
+
+        [Fact]
+        public void ConfirmWithoutEnterSavesThePackCountOfTheTypedQuantity()
+        {
+            Start();
+            var line = new ProductionApprovalLine { MATNR = "900001", CHARG = "P2504", PSMNG = "100", WEMNG = "0", ZZOUTERPACK = "12" };
+            var details = Details(line);
+            LoginTests.Get<TextBox>(details, "number").Text = "24";
+            LoginTests.Get<Button>(details, "putawayBtn").PerformClick();
+            Assert.Equal(24m, line.quantity);
+            Assert.Equal("2", line.packingQuantity);
+        }
+
+        [Fact]
+        public void EnterOnALineWithoutOuterPackSizeKeepsThePackCount()
+        {
+            Start();
+            var line = new ProductionApprovalLine { MATNR = "900001", CHARG = "P2504", PSMNG = "100", WEMNG = "0", ZZOUTERPACK = "" };
+            var details = Details(line);
+            var number = LoginTests.Get<TextBox>(details, "number");
+            number.Text = "24";
+            Raise(number, "OnKeyUp", new KeyEventArgs(Keys.Enter));
+            Assert.Equal("0", LoginTests.Get<Label>(details, "piece").Text);
+            details.Close();
+        }
+
+        [Fact]
+        public void ASavedQuantityIsShownWhenThePlannedAmountIsNoNumber()
+        {
+            Start();
+            var line = new ProductionApprovalLine { MATNR = "900001", CHARG = "P2504", PSMNG = "", WEMNG = "0", ZZOUTERPACK = "12", quantity = 30 };
+            var details = Details(line);
+            Assert.Equal("30", LoginTests.Get<TextBox>(details, "number").Text);
+            details.Close();
+        }
     }
 }

@@ -193,5 +193,81 @@ namespace SyriLio.Tests
             Assert.Equal(30m, StandIn.Num(Task("5000000101", "0001"), "OFMEA"));
             details.Close();
         }
+    
+
+        /// <summary>替身上新增一行上架任务（复制 from 行，另给凭证号与未清数量）</summary>
+        private static JObject AddTask(JObject from, string mblnr, decimal ofmea)
+        {
+            var row = (JObject)from.DeepClone();
+            row["MBLNR"] = mblnr;
+            row["OFMEA"] = ofmea;
+            StandInServer.Instance.Table("putawayTasks").Add(row);
+            return row;
+        }
+
+        private static StockInDetails Details(UserInfo user, params StockInLine[] lines)
+        {
+            var details = new StockInDetails { userInfo = user, tag = "on_the_shelf", bindingSource = new BindingSource { DataSource = lines.ToList() } };
+            details.Show();
+            return details;
+        }
+
+        [Fact]
+        public void AFinishedLineIsFollowedByTheNextOfThreeLines()
+        {
+            Start();
+            var first = AddTask(Task("5000000101", "0001"), "5000000191", 5);
+            var details = Details(StandInServer.User(), first.ToObject<StockInLine>(),
+                Task("5000000101", "0001").ToObject<StockInLine>(), Task("5000000101", "0002").ToObject<StockInLine>());
+            Dialogs.Answer = DialogResult.No;
+            Get<TextBox>(details, "txtCargo").Text = "01-01-02";
+            Get<Button>(details, "SubmitBtn").PerformClick();
+            Assert.Equal(0m, StandIn.Num(Task("5000000191", "0001"), "OFMEA"));
+            // 第二行（B2404）接替已完成的第一行，不被跳过
+            Assert.Equal("B2404", Get<Label>(details, "TxtBatch").Text);
+            details.Close();
+        }
+
+        [Fact]
+        public void MixedBatchCheckLetsPutawayIntoABinWithoutUnrestrictedStockOfTheMaterial()
+        {
+            Start();
+            var user = StandInServer.User();
+            user.mixedBatchInspection = true;
+            user.hybridStorage = HybridStorageEnum.Forbid;
+            // 仓位 01-01-02 上该物料只有质检库存：按非限制库存过滤后查询结果为空列表
+            var held = (JObject)StandInServer.Instance.Find("stock", "LGPLA", "01-01-02", "MATNR", "100001").DeepClone();
+            held["MATNR"] = "100003";
+            held["CHARG"] = "Q2501";
+            held["BESTQ"] = "Q";
+            StandInServer.Instance.Table("stock").Add(held);
+            var line = AddTask(Task("5000000102", "0001"), "5000000192", 5);
+            Dialogs.Answer = DialogResult.No;
+            var details = Details(user, line.ToObject<StockInLine>());
+            Get<TextBox>(details, "txtCargo").Text = "01-01-02";
+            Get<Button>(details, "SubmitBtn").PerformClick();
+            StandInServer.Instance.Table("stock").Remove(held);
+            if (!details.IsDisposed) details.Close();
+            Assert.Equal(0m, StandIn.Num(Task("5000000192", "0001"), "OFMEA"));
+        }
+
+        [Fact]
+        public void CombinedBoxFieldsFollowTheLineShown()
+        {
+            Start();
+            var plain = Task("5000000101", "0001").ToObject<StockInLine>();
+            var boxed = Task("5000000101", "0002").ToObject<StockInLine>();
+            boxed.ZZPACKAGING = "X";
+            boxed.ZZLICHA_MAIN = "M2403";
+            var details = Details(StandInServer.User(), plain, boxed);
+            var main = Get<TextBox>(details, "ZZLICHA_MAIN");
+            Get<Button>(details, "NextBtn").PerformClick();
+            Assert.True(main.Enabled);
+            Assert.Equal("M2403", main.Text);
+            Get<Button>(details, "previousBtn").PerformClick();
+            Assert.False(main.Enabled);
+            Assert.Equal("", main.Text);
+            details.Close();
+        }
     }
 }

@@ -149,5 +149,20 @@ namespace SyriLio.Tests
             Assert.Empty(shown.bindingSource);
             Assert.Equal(DialogResult.Cancel, shown.DialogResult);
         }
+    
+
+        [Fact]
+        public void AReopenedQueryKeepsTheNamePatternItWasGiven()
+        {
+            StandInServer.Instance.ToString();
+            Dialogs.Start();
+            // 上一轮查询留下的模式由 Load 填回输入框，再次确认后模式不变
+            var head = new StockQueryRequestItem { MAKTX = "*维生素*", ZZCOMMONNAME = "*维生素*" };
+            var query = new StockQuery { modelAndView = head };
+            query.Show();
+            LoginTests.Get<Button>(query, "queryBtn").PerformClick();
+            Assert.Equal("*维生素*", head.MAKTX);
+            Assert.Equal("*维生素*", head.ZZCOMMONNAME);
+        }
     }
 }
