@@ -417,6 +417,7 @@ namespace SyriLio
             if (DialogResult.OK == d.ShowDialog())
             {
             }
+            d.Dispose();
         }
 
         /// <summary>
