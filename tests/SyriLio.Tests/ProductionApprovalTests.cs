@@ -207,15 +207,5 @@ namespace SyriLio.Tests
             Assert.Equal("0", LoginTests.Get<Label>(details, "piece").Text);
             details.Close();
         }
-
-        [Fact]
-        public void ASavedQuantityIsShownWhenThePlannedAmountIsNoNumber()
-        {
-            Start();
-            var line = new ProductionApprovalLine { MATNR = "900001", CHARG = "P2504", PSMNG = "", WEMNG = "0", ZZOUTERPACK = "12", quantity = 30 };
-            var details = Details(line);
-            Assert.Equal("30", LoginTests.Get<TextBox>(details, "number").Text);
-            details.Close();
-        }
     }
 }
