@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
@@ -46,6 +47,7 @@ namespace AppUpdate
                 HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(url);
                 WebResponse httpResponse = httpRequest.GetResponse();
                 contentLength = Convert.ToInt64(httpResponse.Headers["Content-Length"]);
+                httpResponse.Close();
 
                 string fileSize = string.Empty;
                 if (contentLength > 1048576)
@@ -92,6 +94,7 @@ namespace AppUpdate
         private void Download()
         {
             string filename = url.Substring(url.LastIndexOf('/') + 1, url.Length - url.LastIndexOf('/') - 1);
+            List<string> backupFiles = new List<string>();
 
             try
             {
@@ -100,13 +103,13 @@ namespace AppUpdate
                     Directory.CreateDirectory(directory);
                 }
 
-                FileStream fileStream = new FileStream(directory + "\\" + filename, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+                FileStream fileStream = new FileStream(directory + "\\" + filename, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
                 HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(url);
                 WebResponse httpResponse = httpRequest.GetResponse();
                 Stream responseStream = httpResponse.GetResponseStream();
                 byte[] bBuffer = new byte[25600];
                 int iByteSize = responseStream.Read(bBuffer, 0, bBuffer.Length);
-                currentLength += iByteSize;
+                currentLength = iByteSize;
                 fileStream.Seek(0, SeekOrigin.Begin);
                 while (iByteSize > 0)
                 {
@@ -115,7 +118,7 @@ namespace AppUpdate
                     currentLength += iByteSize;
                     Thread.Sleep(10);
                     UpdateProcessDelegate upDelegate = new UpdateProcessDelegate(UpdateStatus);
-                    this.BeginInvoke(upDelegate, new object[] { 100 * currentLength / contentLength });
+                    this.BeginInvoke(upDelegate, new object[] { contentLength > 0 ? 100 * currentLength / contentLength : 0 });
                 }
                 responseStream.Close();
                 fileStream.Close();
@@ -125,11 +128,6 @@ namespace AppUpdate
                 string backupDir = directory + "\\backup";
                 if (!Directory.Exists(backupDir))
                 {
-                    Directory.CreateDirectory(backupDir);
-                }
-                else
-                {
-                    Directory.Delete(backupDir, true);
                     Directory.CreateDirectory(backupDir);
                 }
 
@@ -145,22 +143,25 @@ namespace AppUpdate
                     else
                     {
                         string fileName = Path.GetFileName(filePath);
+                        File.Delete(backupDir + "\\" + fileName);
                         File.Move(filePath, backupDir + "\\" + fileName);
+                        backupFiles.Add(fileName);
                     }
                 }
                 this.BeginInvoke(new ThreadStart(() => { Message.Text = "备份应用程序完成"; }));
 
-                this.BeginInvoke(new ThreadStart(() =>
-                {
-                    Message.Text = "下载完成";
-                    Thread.Sleep(500);
-                    Message.Text = "正在解压...";
-                    Thread.Sleep(500);
-                }));
+                this.BeginInvoke(new ThreadStart(() => { Message.Text = "下载完成"; }));
+                Thread.Sleep(500);
+                this.BeginInvoke(new ThreadStart(() => { Message.Text = "正在解压..."; }));
+                Thread.Sleep(500);
 
-                if (Path.GetExtension(filename).Equals(".zip"))
+                if (Path.GetExtension(filename).Equals(".zip", StringComparison.OrdinalIgnoreCase))
                 {
                     UnZipFile(directory + "\\" + filename);
+                }
+                else
+                {
+                    throw new Exception("更新包不是zip文件");
                 }
 
                 Thread.Sleep(500);
@@ -175,6 +176,11 @@ namespace AppUpdate
             }
             catch (Exception ex)
             {
+                //还原已备份的应用程序
+                foreach (string fileName in backupFiles)
+                {
+                    File.Copy(directory + "\\backup\\" + fileName, directory + "\\" + fileName, true);
+                }
                 isDownloading = false;
                 this.BeginInvoke(new ThreadStart(() =>
                 {
