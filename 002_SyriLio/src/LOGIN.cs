@@ -43,6 +43,7 @@ namespace SyriLio
             if (DialogResult.OK == settingForm.ShowDialog())
             {
             }
+            settingForm.Dispose();
         }
 
         private void Login_Load(object sender, EventArgs e)
@@ -154,6 +155,10 @@ namespace SyriLio
             if (!string.IsNullOrEmpty(result))
             {
                 PDAResponseMessage<List<TenantEntity>> res = JsonConvert.DeserializeObject<PDAResponseMessage<List<TenantEntity>>>(result);
+                if (res.data == null)
+                {
+                    throw new Exception(res.msg);
+                }
                 DataSet.Tenant.TenantDataTable lists = tenantAdapter.GetAll();
                 if (lists.Rows.Count > 0)
                 {
@@ -183,6 +188,10 @@ namespace SyriLio
             if (!string.IsNullOrEmpty(result))
             {
                 PDAResponseMessage<List<ServerEntity>> res = JsonConvert.DeserializeObject<PDAResponseMessage<List<ServerEntity>>>(result);
+                if (res.data == null)
+                {
+                    throw new Exception(res.msg);
+                }
                 DataSet.Server.ServerDataTable lists = serverAdapter.GetAll();
                 if (lists.Rows.Count > 0)
                 {
@@ -212,6 +221,10 @@ namespace SyriLio
             if (!string.IsNullOrEmpty(result))
             {
                 PDAResponseMessage<List<StockLocationEntity>> res = JsonConvert.DeserializeObject<PDAResponseMessage<List<StockLocationEntity>>>(result);
+                if (res.data == null)
+                {
+                    throw new Exception(res.msg);
+                }
                 DataSet.StockLocation.StockLocationDataTable lists = stockLocationAdapter.GetAll();
                 if (lists.Rows.Count > 0)
                 {
@@ -341,13 +354,14 @@ namespace SyriLio
                 string pda = systemInfoTableAdapter.ScalarQuery(PDASettingEnum.ipPda.ToString());
                 string tenantId = (tenantCombo.SelectedItem as TenantEntity).tenantId;
 
-                string postUrl = string.Format(@"http://{0}/blade-data/login?account={1}&password={2}&tenantId={3}", pda, Uri.EscapeDataString(UserNameTxt.Text), Uri.EscapeDataString(UserPasswordTxt.Text), tenantId);
-                string data = HttpClient.sendPost(postUrl);
+                string postUrl = string.Format(@"http://{0}/blade-data/login", pda);
+                string postData = string.Format("account={0}&password={1}&tenantId={2}", Uri.EscapeDataString(UserNameTxt.Text), Uri.EscapeDataString(UserPasswordTxt.Text), tenantId);
+                string data = HttpClient.sendPost(postUrl, postData);
                 CommonHandles.HideLoading();
                 if (!string.IsNullOrEmpty(data))
                 {
                     PDAResponseMessage<UserInfo> res = JsonConvert.DeserializeObject<PDAResponseMessage<UserInfo>>(data);
-                    this.userInfo = res.data;
+                    this.userInfo = res.data ?? new UserInfo();
 
                     //需要重新设置下环境连接
                     var serverVal = serverCombo.SelectedItem as ServerEntity;
@@ -384,7 +398,7 @@ namespace SyriLio
                     //超收策略
                     string exceedControlType = systemInfoTableAdapter.ScalarQuery(PDASettingEnum.exceedStoragey.ToString());
                     userInfo.exceedStorage = (ExceedStorageEnum)Enum.Parse(typeof(ExceedStorageEnum), exceedControlType, true);
-                    if (res.success && !string.IsNullOrEmpty(res.data.account))
+                    if (res.success && !string.IsNullOrEmpty(userInfo.account))
                     {
                         string locationCode = systemInfoTableAdapter.ScalarQuery(PDASettingEnum.loginStoreCode.ToString());
                         StockLocationEntity stockLocationEntity;

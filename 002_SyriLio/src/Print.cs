@@ -174,8 +174,6 @@ namespace SyriLio
                 var Url = string.Format("http://{0}/RESTAdapter/PDA/YW_Print", ipSap);
                 var requestStr = JsonConvert.SerializeObject(request);
                 var resultStr = Common.HttpClient.sendPostWithJson(Url, requestStr);
-                // The loading indicator is hidden only on this path; an exception thrown while
-                // posting goes to the catch block without hiding it.
                 Common.CommonHandles.HideLoading();
 
                 // An empty reply is logged and shown as a warning, not treated as an exception.
@@ -196,6 +194,7 @@ namespace SyriLio
             }
             catch (System.Exception ex)
             {
+                Common.CommonHandles.HideLoading();
                 Common.CommonHandles.Error(ex.Message);
             }
         }
@@ -336,16 +335,16 @@ namespace SyriLio
                             }
                             else
                             {
-                                // Thrown inside the try, so it only shows a warning; the item is
-                                // still added with whatever LOW was set before.
-                                throw new Exception(String.Format("[{0}]移动类型不支持该打印模板", obj.ToString()));
+                                // Not caught below: it reaches the click handler's catch, so no
+                                // print job is sent.
+                                throw new NotSupportedException(String.Format("[{0}]移动类型不支持该打印模板", obj.ToString()));
                             }
                         }
                     }
-                    catch (Exception ex)
+                    catch (Exception ex) when (!(ex is NotSupportedException))
                     {
-                        // On any failure in the {{...}} form the user is warned and building goes
-                        // on.
+                        // On any other failure in the {{...}} form the user is warned and building
+                        // goes on.
                         Common.CommonHandles.Warn(ex.Message);
                     }
                 }

@@ -140,7 +140,11 @@ namespace SyriLio
 
 		private void confirmBtn_Click(object sender, System.EventArgs e)
 		{
-			// Current is null when the remark list is empty, so this call throws in that case.
+			// Current is null when the remark list is empty; there is nothing to pick then.
+			if (bindingSource.Current == null)
+			{
+				return;
+			}
 			remarkBox.Text= bindingSource.Current.ToString();
             this.DialogResult = DialogResult.OK;
 			this.Close();

@@ -36,9 +36,10 @@ namespace SyriLio
             try
             {
                 string pda = systemInfoTableAdapter.ScalarQuery(PDASettings.PDASettingEnum.ipPda.ToString());
-                string postUrl = string.Format(@"http://{0}/blade-data/api/user/update-password?account={1}&oldPassword={2}&newPassword={3}", pda,
+                string postUrl = string.Format(@"http://{0}/blade-data/api/user/update-password", pda);
+                string postData = string.Format("account={0}&oldPassword={1}&newPassword={2}",
                     Uri.EscapeDataString(userInfo.account), Uri.EscapeDataString(OldPasswordTxt.Text), Uri.EscapeDataString(NewPasswordTxt.Text));
-                string data = HttpClient.sendPost(postUrl);
+                string data = HttpClient.sendPost(postUrl, postData);
                 CommonHandles.HideLoading();
                 PDAResponseMessage<object> res = JsonConvert.DeserializeObject<PDAResponseMessage<object>>(data);
                 if (res != null && res.success)

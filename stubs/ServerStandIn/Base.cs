@@ -17,8 +17,9 @@ namespace ServerStandIn
         /// <summary>The menu folder whose children the client keeps (LOGIN.LoadDeviceMen).</summary>
         public const string PdaMenuParentId = "1277501168334934018";
 
+        /// <summary>Without a "tenants" table in the data the back end answers an error (no data).</summary>
         [Route("GET", "/blade-system/tenant/sync")]
-        object TenantSync(Request req) => Pda(Table("tenants"));
+        object TenantSync(Request req) => Data["tenants"] is JArray tenants ? Pda(tenants) : PdaFail("工厂数据不可用");
 
         [Route("GET", "/blade-data/api/serverlist/list")]
         object ServerList(Request req)
@@ -44,7 +45,9 @@ namespace ServerStandIn
         [Route("POST", "/blade-data/login")]
         object Login(Request req)
         {
-            string account = req.Q("account"), password = req.Q("password"), tenantId = req.Q("tenantId");
+            // The credentials come in the form-encoded body, not in the URL.
+            var form = Request.ParseQuery(req.Body);
+            string account = form["account"] ?? "", password = form["password"] ?? "", tenantId = form["tenantId"] ?? "";
             var user = Find("users", "account", account);
             if (user == null || Str(user, "password") != password)
                 return PdaFail("账号或密码错误");
@@ -79,11 +82,12 @@ namespace ServerStandIn
         [Route("POST", "/blade-data/api/user/update-password")]
         object UpdatePassword(Request req)
         {
-            var user = Find("users", "account", req.Q("account"));
+            var form = Request.ParseQuery(req.Body);
+            var user = Find("users", "account", form["account"] ?? "");
             if (user == null) return PdaFail("账号不存在");
-            if (Str(user, "password") != req.Q("oldPassword")) return PdaFail("原密码错误");
-            if (req.Q("newPassword").Length == 0) return PdaFail("新密码不能为空");
-            user["password"] = req.Q("newPassword");
+            if (Str(user, "password") != (form["oldPassword"] ?? "")) return PdaFail("原密码错误");
+            if ((form["newPassword"] ?? "").Length == 0) return PdaFail("新密码不能为空");
+            user["password"] = form["newPassword"];
             return Pda(true, "修改成功");
         }
 

@@ -6,9 +6,8 @@
 //   updateDir  optional folder; its first *.zip is offered by /blade-data/api/update/info and served at /update/{name}
 // Environment: STANDIN_VERSION overrides the update versionNumber (see Base.cs).
 //
-// Why not HttpListener: the client's HttpClient.sendPost (login, update-password) POSTs with no body and, under
-// Mono, with no Content-Length header; Mono's HttpListener answers such a request with "411 Length Required"
-// before the handler can reply. So this file carries a minimal HTTP/1.1 server on a TcpListener instead
+// Why not HttpListener: a POST with no body goes out, under Mono, with no Content-Length header, and Mono's
+// HttpListener answers such a request with "411 Length Required" before the handler can reply. So this file carries a minimal HTTP/1.1 server on a TcpListener instead
 // (Content-Length and chunked bodies, keep-alive, Expect: 100-continue).
 using System;
 using System.Collections.Generic;

@@ -181,14 +181,14 @@ namespace ServerStandIn
             };
         }
 
-        /// <summary>PDA back end failure: {code:400, success:false, data:{}, msg}.</summary>
+        /// <summary>PDA back end failure: {code:400, success:false, data:null, msg}.</summary>
         public static JObject PdaFail(string msg)
         {
             return new JObject
             {
                 ["code"] = 400,
                 ["success"] = false,
-                ["data"] = new JObject(),
+                ["data"] = JValue.CreateNull(),
                 ["msg"] = msg,
             };
         }

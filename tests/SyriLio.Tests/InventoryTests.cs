@@ -135,5 +135,23 @@ namespace SyriLio.Tests
             Assert.Null(query.modelView);
             query.Close();
         }
+
+        [Fact]
+        public void CountWithoutAReplyIsNotPosted()
+        {
+            StandInServer.Instance.ToString();
+            Dialogs.Start();
+            var settings = new SyriLio.DataSet.SystemInfoTableAdapters.SystemInfoTableAdapter();
+            settings.UpdateByName(StandInServer.NoServer(), "ipSap");
+            try
+            {
+                Assert.False(Comm.Inventory(CountRows("0001", RowStatus.Change), StandInServer.User()));
+            }
+            finally
+            {
+                settings.UpdateByName(StandInServer.Address, "ipSap");
+            }
+            Assert.Contains(Dialogs.Messages, m => m.Contains("未能从SAP接收到数据"));
+        }
     }
 }

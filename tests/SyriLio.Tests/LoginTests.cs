@@ -91,5 +91,28 @@ namespace SyriLio.Tests
             Assert.Contains(Dialogs.Messages, m => m.Contains("密码修改成功"));
             Assert.True(dialog.IsDisposed);
         }
+
+        [Fact]
+        public void FailedFactorySyncKeepsTheCachedFactories()
+        {
+            StandInServer.Instance.ToString();
+            Dialogs.Start();
+            var login = new Login();
+            login.Show();
+            var tenants = StandInServer.Instance.Data["tenants"];
+            StandInServer.Instance.Data.Remove("tenants");
+            try
+            {
+                Get<Button>(login, "updateBtn").PerformClick();
+            }
+            finally
+            {
+                StandInServer.Instance.Data["tenants"] = tenants;
+            }
+            Assert.Contains(Dialogs.Messages, m => m.Contains("工厂数据不可用"));
+            Assert.Equal(2, new SyriLio.DataSet.TenantTableAdapters.TenantTableAdapter().GetAll().Rows.Count);
+            Assert.Equal(2, Get<ComboBox>(login, "tenantCombo").Items.Count);
+            login.Close();
+        }
     }
 }

@@ -262,5 +262,33 @@ namespace SyriLio.Tests
             Click(form, "confirmBtn");
             Assert.Equal("退货", box.Text);
         }
+
+        [Fact]
+        public void RemarkRefFormWithoutRemarksStaysOpenOnConfirm()
+        {
+            StandInServer.Instance.ToString();
+            Dialogs.Start();
+            var user = StandInServer.User("1002");
+            user.remarkReference = new List<string>();
+            var form = new RemarkRefForm { remarkBox = new TextBox(), userInfo = user };
+            form.Show();
+            Click(form, "confirmBtn");
+            Assert.Equal(DialogResult.None, form.DialogResult);
+            form.Close();
+        }
+
+        [Fact]
+        public void InternalOrderQueryWithoutOrderTypesOnlyWarns()
+        {
+            StandInServer.Instance.ToString();
+            Dialogs.Start();
+            var user = StandInServer.User("1002");
+            user.factoryCode = "3000";
+            var form = new SyriLio.Common.InternalOrder { userInfo = user };
+            form.Show();
+            Click(form, "QueryBtn");
+            form.Close();
+            Assert.Equal(2, Dialogs.Messages.Count(m => m.Contains("配置信息不存在")));
+        }
     }
 }

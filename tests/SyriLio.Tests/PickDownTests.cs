@@ -139,5 +139,22 @@ namespace SyriLio.Tests
             Assert.DoesNotContain(Dialogs.Messages, m => m.Contains("下架确认成功"));
             Assert.Equal("", (string)Task("3000000003")["PQUIT"]);
         }
+
+        [Fact]
+        public void OffShelfWithoutAReplyIsNotConfirmed()
+        {
+            StandInServer.Instance.ToString();
+            Dialogs.Start();
+            var settings = new SyriLio.DataSet.SystemInfoTableAdapters.SystemInfoTableAdapter();
+            settings.UpdateByName(StandInServer.NoServer(), "ipSap");
+            try
+            {
+                Assert.False(Comm.OffTheShelfOutSubmit(Task("3000000003").ToObject<StockOutLine>(), User()));
+            }
+            finally
+            {
+                settings.UpdateByName(StandInServer.Address, "ipSap");
+            }
+        }
     }
 }

@@ -142,5 +142,48 @@ namespace SyriLio.Tests
             Assert.True(Get<Button>(form, "SubmitBtn").Enabled);
             form.Close();
         }
+
+        /// <summary>The print screen over one posting result of this job, its row ticked and a printer set.</summary>
+        static Print PrintOf(string moveType)
+        {
+            Dialogs.Start();
+            new SyriLio.DataSet.SystemInfoTableAdapters.SystemInfoTableAdapter().UpdateByName("ZEBRA-01", "printer");
+            var result = new SyriLio.Entity.Base.ProcessResult { success = true, MBLNR = "4900000001", moveType = moveType, materialVoucherYear = "2024" };
+            var print = new Print(new List<SyriLio.Entity.Base.ProcessResult> { result }, StandInServer.User("1001"), "reserved_outbound_return");
+            print.Show();
+            Get<ListView>(print, "listView").Items[0].Checked = true;
+            return print;
+        }
+
+        [Fact]
+        public void PrintOfAMoveTypeTheTemplateDoesNotSupportSendsNoJob()
+        {
+            int jobs = StandInServer.Instance.Table("printJobs").Count;
+            var print = PrintOf("201");
+            Get<Button>(print, "submitPrintBtn").PerformClick();
+            print.Close();
+            Assert.Contains(Dialogs.Messages, m => m.Contains("[201]移动类型不支持该打印模板"));
+            Assert.Equal(jobs, StandInServer.Instance.Table("printJobs").Count);
+        }
+
+        [Fact]
+        public void PrintThatFailsToPostHidesTheLoading()
+        {
+            var print = PrintOf("262");
+            var settings = new SyriLio.DataSet.SystemInfoTableAdapters.SystemInfoTableAdapter();
+            settings.UpdateByName("", "ipSap");
+            try
+            {
+                Get<Button>(print, "submitPrintBtn").PerformClick();
+            }
+            finally
+            {
+                settings.UpdateByName(StandInServer.Address, "ipSap");
+            }
+            print.Close();
+            var loading = (Form)typeof(SyriLio.Common.CommonHandles).GetField("loading", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            Assert.Contains(Dialogs.Messages, m => m.StartsWith("错误"));
+            Assert.False(loading.Visible);
+        }
     }
 }

@@ -63,5 +63,15 @@ namespace SyriLio.Tests
             }
             return user;
         }
+
+        /// <summary>127.0.0.1 上无人监听的地址（连接被拒绝，客户端得到空回复）</summary>
+        public static string NoServer()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return "127.0.0.1:" + port;
+        }
     }
 }

@@ -45,7 +45,7 @@ namespace SyriLio.Common
             string ip = systemInfoAdapter.ScalarQuery("ipSap");
             string url = string.Format("http://{0}/RESTAdapter/PDA/On_The_Shelf", ip); ;
             StockInRequestEntity rEntity = new StockInRequestEntity();
-            ControlInfo cInfo = CommonHandles.getControlInfo(line.MBLNR + line.ZEILE + DateTime.Now.ToString("ddhhmmss") + userInfo.account);
+            ControlInfo cInfo = CommonHandles.getControlInfo(line.MBLNR + line.ZEILE + DateTime.Now.ToString("ddHHmmss") + userInfo.account);
             StockInRequestItem item = new StockInRequestItem();
             item.LGNUM = userInfo.stockCode;//仓库编码
             item.WERKS = userInfo.factoryCode;//工厂编码
@@ -156,7 +156,7 @@ namespace SyriLio.Common
             string ip = systemInfoAdapter.ScalarQuery("ipSap");
             string url = string.Format("http://{0}/RESTAdapter/PDA/Off_The_Shelf", ip); ;
             StockOutRequestEntity rEntity = new StockOutRequestEntity();
-            ControlInfo cInfo = CommonHandles.getControlInfo(line.TANUM + line.TAPOS + DateTime.Now.ToString("ddhhmmss") + userInfo.account);
+            ControlInfo cInfo = CommonHandles.getControlInfo(line.TANUM + line.TAPOS + DateTime.Now.ToString("ddHHmmss") + userInfo.account);
             rEntity.ControlInfo = cInfo;
             StockOutRequestHead head = new StockOutRequestHead();
             head.LGNUM = line.LGNUM;
@@ -232,6 +232,10 @@ namespace SyriLio.Common
                     CommonHandles.Error("数据反序列化错误，请检查接口返回信息是否正确\n" + ex.Message);
                     return false;
                 }
+            }
+            else
+            {
+                isFlag = false;
             }
             ple.Flag = isFlag;
             
@@ -443,17 +447,25 @@ namespace SyriLio.Common
                 CommonHandles.HideLoading();
                 if (!String.IsNullOrEmpty(res))
                 {
-                    var inventoryRespnoseEntity = JsonConvert.DeserializeObject<InventoryRespnoseEntity>(res);
-                    if (inventoryRespnoseEntity.MT_Common_SAP_2_PDA_Response.MSGTYPE.Equals("E"))
+                    try
                     {
-                        MessageBox.Show(inventoryRespnoseEntity.MT_Common_SAP_2_PDA_Response.MSGTXT, "警告",
-                            MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-                        isFlag = false;
+                        var inventoryRespnoseEntity = JsonConvert.DeserializeObject<InventoryRespnoseEntity>(res);
+                        if (inventoryRespnoseEntity.MT_Common_SAP_2_PDA_Response.MSGTYPE.Equals("E"))
+                        {
+                            MessageBox.Show(inventoryRespnoseEntity.MT_Common_SAP_2_PDA_Response.MSGTXT, "警告",
+                                MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                            isFlag = false;
+                        }
+                        else if (inventoryRespnoseEntity.MT_Common_SAP_2_PDA_Response.MSGTYPE.Equals("S"))
+                        {
+                            ple.OrderNo = inventoryRespnoseEntity.MT_Common_SAP_2_PDA_Response.TANUM;
+                            MessageBox.Show(inventoryRespnoseEntity.MT_Common_SAP_2_PDA_Response.MSGTXT, "提示");
+                        }
                     }
-                    else if (inventoryRespnoseEntity.MT_Common_SAP_2_PDA_Response.MSGTYPE.Equals("S"))
+                    catch (Exception ex)
                     {
-                        ple.OrderNo = inventoryRespnoseEntity.MT_Common_SAP_2_PDA_Response.TANUM;
-                        MessageBox.Show(inventoryRespnoseEntity.MT_Common_SAP_2_PDA_Response.MSGTXT, "提示");
+                        CommonHandles.Error("数据反序列化错误，请检查接口返回信息是否正确\n" + ex.Message);
+                        isFlag = false;
                     }
                 }
                 else
@@ -461,6 +473,7 @@ namespace SyriLio.Common
                     MessageBox.Show("未能从SAP接收到数据，请检查。", "提示");
                     ple.Message = "未能从SAP获取反馈数据";
                     ple.LogLevel = LogLevelEnum.ERROR;
+                    isFlag = false;
                 }
                 ple.Flag = isFlag;
                 HttpClient.HttpAsyncRequest(new HttpClient.AsyncRequestCallback(logCallBack), JsonConvert.SerializeObject(ple));
@@ -727,8 +740,9 @@ namespace SyriLio.Common
                     return null;
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CommonHandles.Error(ex.Message);
                 return null;
             }
         }

@@ -38,15 +38,22 @@ namespace SyriLio.Common
         /// HttpPost请求
         /// </summary>
         /// <param name="url">请求URL</param>
+        /// <param name="param">请求参数(表单编码)</param>
         /// <returns></returns>
-        public static string sendPost(string url)
+        public static string sendPost(string url, string param)
         {
             string result = string.Empty;
             
             WebRequest request = WebRequest.Create(url);
             request.Method = "POST";
-            request.ContentType = "text/html;charset=UTF-8";
+            request.ContentType = "application/x-www-form-urlencoded;charset=UTF-8";
             request.Proxy = null;
+            byte[] bytes = Encoding.UTF8.GetBytes(param);
+            request.ContentLength = bytes.Length;
+            using (Stream stream = request.GetRequestStream())
+            {
+                stream.Write(bytes, 0, bytes.Length);
+            }
             WebResponse response = request.GetResponse();
             StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
             result = reader.ReadToEnd();
@@ -108,6 +115,10 @@ namespace SyriLio.Common
                 // Only WebException is caught here; the loading indicator is hidden and a warning
                 // shown, and the caller then gets an empty string. Other exceptions reach the
                 // caller.
+                if (ex.Response != null)
+                {
+                    ex.Response.Close();
+                }
                 CommonHandles.HideLoading();
                 CommonHandles.Warn(ex.Message);
             }
@@ -182,6 +193,7 @@ namespace SyriLio.Common
                 if (ex.Response as HttpWebResponse != null)
                 {
                     statusCpde = (int)(ex.Response as HttpWebResponse).StatusCode;
+                    ex.Response.Close();
                 }
                 webEx = ex;
             }

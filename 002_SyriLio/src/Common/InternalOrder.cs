@@ -100,13 +100,17 @@ namespace SyriLio.Common
 
         private void QueryBtn_Click(object sender, EventArgs e)
         {
+            // No order type to query with when Load found no configured types.
+            if (this.OrderTypeComboBox.SelectedItem == null)
+            {
+                CommonHandles.Error("配置信息不存在，请联系管理员检查");
+                return;
+            }
             CommonHandles.ShowLoading();
             var entity = new InternalOrderRequestEntity();
             entity.ControlInfo = CommonHandles.getControlInfo(null);
             var item = new InternalOrderRequestItem();
             item.AUFNR = this.TxtInternalOrderNo.Text;
-            // Throws if no order type is selected, which happens when Load found no configured
-            // types.
             item.AUART = (this.OrderTypeComboBox.SelectedItem as OrderTypeEntity).typeCode;
             item.WERKS = this.userInfo.factoryCode;
             entity.HEAD = item;
@@ -165,8 +169,8 @@ namespace SyriLio.Common
         private void InternalOrder_Load(object sender, EventArgs e)
         {
             List<OrderTypeEntity> orderTypeEntities = CommonHandles.getOrderTypeList(userInfo);
-            // With no order types the combo stays empty and the form stays open, but querying will
-            // fail.
+            // With no order types the combo stays empty and the form stays open; a query then only
+            // repeats this message.
             if (orderTypeEntities == null || orderTypeEntities.Count == 0)
             {
                 CommonHandles.Error("配置信息不存在，请联系管理员检查");

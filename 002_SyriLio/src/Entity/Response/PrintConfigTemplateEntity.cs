@@ -10,7 +10,7 @@ namespace SyriLio.Entity.Response
         /// <summary>
         /// ID
         /// </summary>
-        long id { get; set; }
+        public long id { get; set; }
 
         /// <summary>
         /// 业务编码
