@@ -188,5 +188,22 @@ namespace SyriLio.Tests
             Assert.Equal("", main.Text);
             form.Close();
         }
+
+        [Fact]
+        public void OffShelfWithoutAReplyIsNotConfirmed()
+        {
+            StandInServer.Instance.ToString();
+            Dialogs.Start();
+            var settings = new SyriLio.DataSet.SystemInfoTableAdapters.SystemInfoTableAdapter();
+            settings.UpdateByName(StandInServer.NoServer(), "ipSap");
+            try
+            {
+                Assert.False(Comm.OffTheShelfOutSubmit(Task("3000000003").ToObject<StockOutLine>(), User()));
+            }
+            finally
+            {
+                settings.UpdateByName(StandInServer.Address, "ipSap");
+            }
+        }
     }
 }
