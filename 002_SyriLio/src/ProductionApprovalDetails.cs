@@ -234,7 +234,7 @@ namespace SyriLio
             {
                 result = false;
                 CommonHandles.Warn("数量不能为空");
-            } else if (!CommonHandles.isDecimal(number.Text))
+            } else if (!decimal.TryParse(number.Text, out _))
             {
                 result = false;
                 CommonHandles.Warn("数量输入不正确。");
