@@ -141,16 +141,7 @@ namespace SyriLio.Tests
         {
             StandInServer.Instance.ToString();
             Dialogs.Start();
-            var settings = new SyriLio.DataSet.SystemInfoTableAdapters.SystemInfoTableAdapter();
-            settings.UpdateByName(StandInServer.NoServer(), "ipSap");
-            try
-            {
-                Assert.False(Comm.Inventory(CountRows("0001", RowStatus.Change), StandInServer.User()));
-            }
-            finally
-            {
-                settings.UpdateByName(StandInServer.Address, "ipSap");
-            }
+            StandInServer.WithSap(StandInServer.NoServer(), () => Assert.False(Comm.Inventory(CountRows("0001", RowStatus.Change), StandInServer.User())));
             Assert.Contains(Dialogs.Messages, m => m.Contains("未能从SAP接收到数据"));
         }
     }

@@ -290,16 +290,7 @@ namespace SyriLio.Tests
                 printed = Get<ListView>(f, "listView").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + " " + i.SubItems[6].Text).ToList();
                 Click(f, "CloseBtn");
             });
-            var settings = new SyriLio.DataSet.SystemInfoTableAdapters.SystemInfoTableAdapter();
-            settings.UpdateByName("127.0.0.1:1", "ipSap");
-            try
-            {
-                Click(form, "SubmitBtn");
-            }
-            finally
-            {
-                settings.UpdateByName(StandInServer.Address, "ipSap");
-            }
+            StandInServer.WithSap(StandInServer.NoServer(), () => Click(form, "SubmitBtn"));
             form.Close();
             Assert.Equal(new[] { "失败 1000102002" }, printed);
         }

@@ -194,16 +194,7 @@ namespace SyriLio.Tests
         {
             StandInServer.Instance.ToString();
             Dialogs.Start();
-            var settings = new SyriLio.DataSet.SystemInfoTableAdapters.SystemInfoTableAdapter();
-            settings.UpdateByName(StandInServer.NoServer(), "ipSap");
-            try
-            {
-                Assert.False(Comm.OffTheShelfOutSubmit(Task("3000000003").ToObject<StockOutLine>(), User()));
-            }
-            finally
-            {
-                settings.UpdateByName(StandInServer.Address, "ipSap");
-            }
+            StandInServer.WithSap(StandInServer.NoServer(), () => Assert.False(Comm.OffTheShelfOutSubmit(Task("3000000003").ToObject<StockOutLine>(), User())));
         }
     }
 }

@@ -170,16 +170,7 @@ namespace SyriLio.Tests
         public void PrintThatFailsToPostHidesTheLoading()
         {
             var print = PrintOf("262");
-            var settings = new SyriLio.DataSet.SystemInfoTableAdapters.SystemInfoTableAdapter();
-            settings.UpdateByName("", "ipSap");
-            try
-            {
-                Get<Button>(print, "submitPrintBtn").PerformClick();
-            }
-            finally
-            {
-                settings.UpdateByName(StandInServer.Address, "ipSap");
-            }
+            StandInServer.WithSap("", () => Get<Button>(print, "submitPrintBtn").PerformClick());
             print.Close();
             var loading = (Form)typeof(SyriLio.Common.CommonHandles).GetField("loading", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
             Assert.Contains(Dialogs.Messages, m => m.StartsWith("错误"));

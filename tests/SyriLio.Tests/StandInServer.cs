@@ -27,10 +27,7 @@ namespace SyriLio.Tests
                     string dir = SyriLio.DataSet.LocalDb.Directory;
                     File.Delete(SyriLio.DataSet.LocalDb.DbPath);
                     standIn = new StandIn(Path.Combine(dir, "data.json"));
-                    var probe = new TcpListener(IPAddress.Loopback, 0);
-                    probe.Start();
-                    int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                    probe.Stop();
+                    int port = FreePort();
                     Program.Listen(standIn, port);
                     Address = "127.0.0.1:" + port;
                     var settings = new SyriLio.DataSet.SystemInfoTableAdapters.SystemInfoTableAdapter();
@@ -64,14 +61,35 @@ namespace SyriLio.Tests
             return user;
         }
 
-        /// <summary>127.0.0.1 上无人监听的地址（连接被拒绝，客户端得到空回复）</summary>
-        public static string NoServer()
+        /// <summary>127.0.0.1 上的一个空闲端口</summary>
+        public static int FreePort()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            return "127.0.0.1:" + port;
+            return port;
+        }
+
+        /// <summary>127.0.0.1 上无人监听的地址（连接被拒绝，客户端得到空回复）</summary>
+        public static string NoServer()
+        {
+            return "127.0.0.1:" + FreePort();
+        }
+
+        /// <summary>把 ipSap 指向 address 执行 run，之后指回替身</summary>
+        public static void WithSap(string address, Action run)
+        {
+            var settings = new SyriLio.DataSet.SystemInfoTableAdapters.SystemInfoTableAdapter();
+            settings.UpdateByName(address, "ipSap");
+            try
+            {
+                run();
+            }
+            finally
+            {
+                settings.UpdateByName(Address, "ipSap");
+            }
         }
     }
 }
