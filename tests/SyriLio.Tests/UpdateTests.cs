@@ -120,6 +120,14 @@ namespace SyriLio.Tests
             return message.Text;
         }
 
+        /// <summary>关闭窗体，替身不再提供更新包，删除临时程序目录</summary>
+        static void Finish(string dir, params Form[] forms)
+        {
+            foreach (Form form in forms) form.Dispose();
+            StandInServer.Instance.UpdateDir = null;
+            Directory.Delete(Path.GetDirectoryName(dir), true);
+        }
+
         static string NewApp()
         {
             string dir = Path.Combine(Path.GetTempPath(), "upd-" + Guid.NewGuid().ToString("N"), "app");
@@ -152,9 +160,7 @@ namespace SyriLio.Tests
             }
             finally
             {
-                form.Dispose();
-                StandInServer.Instance.UpdateDir = null;
-                Directory.Delete(Path.GetDirectoryName(dir), true);
+                Finish(dir, form);
             }
         }
 
@@ -179,9 +185,7 @@ namespace SyriLio.Tests
             }
             finally
             {
-                form.Dispose();
-                StandInServer.Instance.UpdateDir = null;
-                Directory.Delete(Path.GetDirectoryName(dir), true);
+                Finish(dir, form);
             }
         }
 
@@ -205,10 +209,7 @@ namespace SyriLio.Tests
             }
             finally
             {
-                form.Dispose();
-                cab.Dispose();
-                StandInServer.Instance.UpdateDir = null;
-                Directory.Delete(Path.GetDirectoryName(dir), true);
+                Finish(dir, form, cab);
             }
         }
 
