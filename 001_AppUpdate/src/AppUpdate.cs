@@ -132,11 +132,10 @@ namespace AppUpdate
                 }
 
                 string[] files = Directory.GetFiles(directory);
-                foreach (string tp_file in files)
+                foreach (string filePath in files)
                 {
-                    string filePath = tp_file;
-                    string text = filePath.ToLower();
-                    if (text.Contains("update.exe") || text.Contains(filename.ToLower()) || text.Contains("ionic.zip.cf.dll") || text.Contains("dotnetzip.dll"))
+                    string lowerPath = filePath.ToLower();
+                    if (lowerPath.Contains("update.exe") || lowerPath.Contains(filename.ToLower()) || lowerPath.Contains("ionic.zip.cf.dll") || lowerPath.Contains("dotnetzip.dll"))
                     {
 
                     }
@@ -228,9 +227,9 @@ namespace AppUpdate
             if (!File.Exists(zipFilePath))
                 return;
 
-            using (Ionic.Zip.ZipFile zip1 = Ionic.Zip.ZipFile.Read(zipFilePath))
+            using (Ionic.Zip.ZipFile zip = Ionic.Zip.ZipFile.Read(zipFilePath))
             {
-                foreach (Ionic.Zip.ZipEntry e in zip1)
+                foreach (Ionic.Zip.ZipEntry e in zip)
                 {
                     string entityFileName = e.FileName.Substring(e.FileName.LastIndexOf('/') + 1, e.FileName.Length - e.FileName.LastIndexOf('/') - 1);
                     this.BeginInvoke(new ThreadStart(() =>
