@@ -109,7 +109,7 @@ namespace SyriLio.Entity
             get { return _ZOPERC; }
             set { _ZOPERC = value; }
         }
-        // <summary>
+        /// <summary>
         /// 操作人
         /// </summary>
         private string _ZOPERN;

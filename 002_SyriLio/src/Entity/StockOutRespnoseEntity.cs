@@ -30,7 +30,7 @@ namespace SyriLio.Entity
         private string mSGTYPE;
         private string mSGTXT;
         private string lGNUM;
-        private string tAMUM;
+        private string tANUM;
         private string mBLNR;
         private string mJAHR;
 
@@ -38,10 +38,10 @@ namespace SyriLio.Entity
         public string MSGTXT { get => mSGTXT; set => mSGTXT = value; }
         public string LGNUM { get => lGNUM; set => lGNUM = value; }
         /// <summary>
-        /// The backing field is spelled tAMUM, but the public name TANUM is the one a JSON
-        /// serializer matches, so renaming the property changes which reply member fills it.
+        /// The public name TANUM is the one a JSON serializer matches, so renaming the property
+        /// changes which reply member fills it.
         /// </summary>
-        public string TANUM { get => tAMUM; set => tAMUM = value; }
+        public string TANUM { get => tANUM; set => tANUM = value; }
         public string MBLNR { get => mBLNR; set => mBLNR = value; }
         public string MJAHR { get => mJAHR; set => mJAHR = value; }
     }

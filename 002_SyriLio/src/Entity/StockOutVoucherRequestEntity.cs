@@ -133,10 +133,6 @@ namespace SyriLio.Entity
             set { mEINS = value; }
         }
 
-        /// <summary>
-        /// The gap before this property and the next one has no effect on serialization. Only the
-        /// property names decide the JSON member names.
-        /// </summary>
         public string OFMEA
         {
             get { return oFMEA; }
@@ -158,11 +154,11 @@ namespace SyriLio.Entity
 
     /// <summary>
     /// Reservation reply wrapper. Newtonsoft.Json binds the nested object by the property name
-    /// MT_Common_SAP_2_PDA_Response, not by the field name, which differs.
+    /// MT_Common_SAP_2_PDA_Response.
     /// </summary>
     public class ReserveStockOutRespnoseEntity
     {
-        private ReserveStockOutRespnoseItem mS_Common_SAP_2_PDA_Response;
+        private ReserveStockOutRespnoseItem mT_Common_SAP_2_PDA_Response;
 
         /// <summary>
         /// The property name has to match the JSON member exactly, so renaming it leaves the reply
@@ -170,8 +166,8 @@ namespace SyriLio.Entity
         /// </summary>
         public ReserveStockOutRespnoseItem MT_Common_SAP_2_PDA_Response
         {
-            get { return mS_Common_SAP_2_PDA_Response; }
-            set { mS_Common_SAP_2_PDA_Response = value; }
+            get { return mT_Common_SAP_2_PDA_Response; }
+            set { mT_Common_SAP_2_PDA_Response = value; }
         }
     }
 

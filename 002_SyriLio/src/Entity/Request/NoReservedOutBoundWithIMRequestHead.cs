@@ -6,9 +6,6 @@ namespace SyriLio.Entity.Request
     /// </summary>
     public class NoReservedOutBoundWithIMRequestHead
     {
-        /// <summary>
-        /// No comment documents this field. Read it only through PDAOUTORDER.
-        /// </summary>
         private string pdaOutOrder;
 
         /// <summary>
