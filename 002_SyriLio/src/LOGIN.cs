@@ -138,7 +138,7 @@ namespace SyriLio
             serverCombo.DisplayMember = "serverName";
             if (!string.IsNullOrEmpty(loginServer) && serverList != null)
             {
-                List<ServerEntity> serverS = serverList.AsEnumerable().Where((x) => x.serverName.Equals(loginServer)).ToList(); ;
+                List<ServerEntity> serverS = serverList.Where((x) => x.serverName.Equals(loginServer)).ToList();
                 if (serverS.Count > 0)
                 {
                     serverCombo.SelectedItem = serverS.First();
@@ -159,13 +159,13 @@ namespace SyriLio
                 {
                     throw new Exception(res.msg);
                 }
-                DataSet.Tenant.TenantDataTable lists = tenantAdapter.GetAll();
-                if (lists.Rows.Count > 0)
+                DataSet.Tenant.TenantDataTable table = tenantAdapter.GetAll();
+                if (table.Rows.Count > 0)
                 {
                     tenantAdapter.DeleteData();
                 }
-                DataSet.Tenant.TenantDataTable plutonia = (DataSet.Tenant.TenantDataTable)ModelHandler<TenantEntity>.FillDataTable(res.data, lists.Clone());
-                tenantAdapter.Update(plutonia);
+                DataSet.Tenant.TenantDataTable newTable = (DataSet.Tenant.TenantDataTable)ModelHandler<TenantEntity>.FillDataTable(res.data, table.Clone());
+                tenantAdapter.Update(newTable);
             }
             else
             {
@@ -192,13 +192,13 @@ namespace SyriLio
                 {
                     throw new Exception(res.msg);
                 }
-                DataSet.Server.ServerDataTable lists = serverAdapter.GetAll();
-                if (lists.Rows.Count > 0)
+                DataSet.Server.ServerDataTable table = serverAdapter.GetAll();
+                if (table.Rows.Count > 0)
                 {
                     serverAdapter.DeleteData();
                 }
-                DataSet.Server.ServerDataTable plutonia = (DataSet.Server.ServerDataTable)ModelHandler<ServerEntity>.FillDataTable(res.data, lists.Clone());
-                serverAdapter.Update(plutonia);
+                DataSet.Server.ServerDataTable newTable = (DataSet.Server.ServerDataTable)ModelHandler<ServerEntity>.FillDataTable(res.data, table.Clone());
+                serverAdapter.Update(newTable);
 
             }
             else
@@ -225,13 +225,13 @@ namespace SyriLio
                 {
                     throw new Exception(res.msg);
                 }
-                DataSet.StockLocation.StockLocationDataTable lists = stockLocationAdapter.GetAll();
-                if (lists.Rows.Count > 0)
+                DataSet.StockLocation.StockLocationDataTable table = stockLocationAdapter.GetAll();
+                if (table.Rows.Count > 0)
                 {
                     stockLocationAdapter.DeleteData();
                 }
-                DataSet.StockLocation.StockLocationDataTable plutonia = (DataSet.StockLocation.StockLocationDataTable)ModelHandler<StockLocationEntity>.FillDataTable(res.data, lists.Clone());
-                stockLocationAdapter.Update(plutonia);
+                DataSet.StockLocation.StockLocationDataTable newTable = (DataSet.StockLocation.StockLocationDataTable)ModelHandler<StockLocationEntity>.FillDataTable(res.data, table.Clone());
+                stockLocationAdapter.Update(newTable);
             }
             else
             {
@@ -255,13 +255,13 @@ namespace SyriLio
                 PDAResponseMessage<List<DeviceMenuEntity>> res = JsonConvert.DeserializeObject<PDAResponseMessage<List<DeviceMenuEntity>>>(result);
                 List<DeviceMenuEntity> all = res.data.Where((x) => x.parentId.Equals("1277501168334934018")).ToList();
 
-                DataSet.DeviceMenu.DeviceMenuDataTable lists = deviceAdapter.GetAll();
-                if (lists.Rows.Count > 0)
+                DataSet.DeviceMenu.DeviceMenuDataTable table = deviceAdapter.GetAll();
+                if (table.Rows.Count > 0)
                 {
                     deviceAdapter.DeleteData();
                 }
-                DataSet.DeviceMenu.DeviceMenuDataTable plutonia = (DataSet.DeviceMenu.DeviceMenuDataTable)ModelHandler<DeviceMenuEntity>.FillDataTable(all, lists.Clone());
-                deviceAdapter.Update(plutonia);
+                DataSet.DeviceMenu.DeviceMenuDataTable newTable = (DataSet.DeviceMenu.DeviceMenuDataTable)ModelHandler<DeviceMenuEntity>.FillDataTable(all, table.Clone());
+                deviceAdapter.Update(newTable);
 
             }
             else

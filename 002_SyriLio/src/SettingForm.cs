@@ -205,7 +205,7 @@ namespace SyriLio
                     {
                         // 1 means BlindDisk, and it must stay in step with the parse in
                         // SettingForm_Load.
-                        row[systemInfo.valueColumn] = 1;
+                        row[systemInfo.valueColumn] = (int)Common.InventoryEnum.BlindDisk;
                         if (null != userInfo)
                         {
                             userInfo.inventoryMethod = Common.InventoryEnum.BlindDisk;
@@ -213,7 +213,7 @@ namespace SyriLio
                     }
                     else if (radioButtonBrightDisk.Checked)
                     {
-                        row[systemInfo.valueColumn] = 0;
+                        row[systemInfo.valueColumn] = (int)Common.InventoryEnum.BrightDisk;
                         if (null != userInfo)
                         {
                             userInfo.inventoryMethod = Common.InventoryEnum.BrightDisk;
@@ -226,7 +226,7 @@ namespace SyriLio
                     {
                         // Codes are 1 for finished product, 0 for low-value goods and 2 for
                         // material. They are not in the button order on screen.
-                        row[systemInfo.valueColumn] = 1;
+                        row[systemInfo.valueColumn] = (int)Common.BusinessEnum.FinishedProduct;
                         if (null != userInfo)
                         {
                             userInfo.businessType = Common.BusinessEnum.FinishedProduct;
@@ -234,7 +234,7 @@ namespace SyriLio
                     }
                     else if (radioButtonDY.Checked)
                     {
-                        row[systemInfo.valueColumn] = 0;
+                        row[systemInfo.valueColumn] = (int)Common.BusinessEnum.LowValueConsumptionGoods;
                         if (null != userInfo)
                         {
                             userInfo.businessType = Common.BusinessEnum.LowValueConsumptionGoods;
@@ -242,7 +242,7 @@ namespace SyriLio
                     }
                     else if (radioButtonWL.Checked)
                     {
-                        row[systemInfo.valueColumn] = 2;
+                        row[systemInfo.valueColumn] = (int)Common.BusinessEnum.Materiel;
                         if (null != userInfo)
                         {
                             userInfo.businessType = Common.BusinessEnum.Materiel;
@@ -263,7 +263,7 @@ namespace SyriLio
                     {
                         // None is 2 and is forced when mixed-batch checking is switched off, so a
                         // disabled check always saves as 2.
-                        row[systemInfo.valueColumn] = 2;
+                        row[systemInfo.valueColumn] = (int)Common.HybridStorageEnum.None;
                         if (null != userInfo)
                         {
                             userInfo.hybridStorage = Common.HybridStorageEnum.None;
@@ -271,7 +271,7 @@ namespace SyriLio
                     }
                     else if (radioButtonTips.Checked)
                     {
-                        row[systemInfo.valueColumn] = 0;
+                        row[systemInfo.valueColumn] = (int)Common.HybridStorageEnum.Tips;
                         if (null != userInfo)
                         {
                             userInfo.hybridStorage = Common.HybridStorageEnum.Tips;
@@ -279,7 +279,7 @@ namespace SyriLio
                     }
                     else if (radioButtonforbid.Checked)
                     {
-                        row[systemInfo.valueColumn] = 1;
+                        row[systemInfo.valueColumn] = (int)Common.HybridStorageEnum.Forbid;
                         if (null != userInfo)
                         {
                             userInfo.hybridStorage = Common.HybridStorageEnum.Forbid;
@@ -300,7 +300,7 @@ namespace SyriLio
                     {
                         // None is 2, as in HybridStorageStrategy. The strategy is saved even when
                         // over-issuing is switched off.
-                        row[systemInfo.valueColumn] = 2;
+                        row[systemInfo.valueColumn] = (int)Common.ExceedStorageEnum.None;
                         if (null != userInfo)
                         {
                             userInfo.exceedStorage = Common.ExceedStorageEnum.None;
@@ -308,7 +308,7 @@ namespace SyriLio
                     }
                     else if (radioButtonExceedTips.Checked)
                     {
-                        row[systemInfo.valueColumn] = 0;
+                        row[systemInfo.valueColumn] = (int)Common.ExceedStorageEnum.Tips;
                         if (null != userInfo)
                         {
                             userInfo.exceedStorage = Common.ExceedStorageEnum.Tips;
@@ -316,7 +316,7 @@ namespace SyriLio
                     }
                     else if (radioButtonExceedforbid.Checked)
                     {
-                        row[systemInfo.valueColumn] = 1;
+                        row[systemInfo.valueColumn] = (int)Common.ExceedStorageEnum.Forbid;
                         if (null != userInfo)
                         {
                             userInfo.exceedStorage = Common.ExceedStorageEnum.Forbid;
@@ -353,15 +353,15 @@ namespace SyriLio
         {
             // This handler is wired only to CheckBoxHybridStorage, so the cast does not yield
             // null.
-            CheckBox temp = sender as CheckBox;
-            if (temp.CheckState == CheckState.Unchecked)
+            CheckBox checkBox = sender as CheckBox;
+            if (checkBox.CheckState == CheckState.Unchecked)
             {
                 this.radioButtonNone.Checked = true;
                 radioButtonforbid.Enabled = false;
                 radioButtonNone.Enabled = false;
                 radioButtonTips.Enabled = false;
             }
-            else if (temp.CheckState == CheckState.Checked)
+            else if (checkBox.CheckState == CheckState.Checked)
             {
                 radioButtonforbid.Enabled = true;
                 radioButtonNone.Enabled = true;
@@ -374,15 +374,15 @@ namespace SyriLio
         /// </summary>
         private void CheckBoxexceedStorage_CheckStateChanged(object sender, EventArgs e)
         {
-            CheckBox temp = sender as CheckBox;
-            if (temp.CheckState == CheckState.Unchecked)
+            CheckBox checkBox = sender as CheckBox;
+            if (checkBox.CheckState == CheckState.Unchecked)
             {
                 this.radioButtonExceedNone.Checked = true;
                 radioButtonExceedforbid.Enabled = false;
                 radioButtonExceedNone.Enabled = false;
                 radioButtonExceedTips.Enabled = false;
             }
-            else if (temp.CheckState == CheckState.Checked)
+            else if (checkBox.CheckState == CheckState.Checked)
             {
                 radioButtonExceedforbid.Enabled = true;
                 radioButtonExceedNone.Enabled = true;

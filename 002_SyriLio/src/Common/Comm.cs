@@ -28,7 +28,7 @@ namespace SyriLio.Common
         /// <summary>
         /// 按键代码
         /// </summary>
-        public static int[] keys = { 0x83, 0x84 };
+        public static int[] keys = { (int)Keys.F20, (int)Keys.F21 };
 
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace SyriLio.Common
             ProcessResult result = null;
 
             string ip = systemInfoAdapter.ScalarQuery("ipSap");
-            string url = string.Format("http://{0}/RESTAdapter/PDA/On_The_Shelf", ip); ;
+            string url = string.Format("http://{0}/RESTAdapter/PDA/On_The_Shelf", ip);
             StockInRequestEntity rEntity = new StockInRequestEntity();
             ControlInfo cInfo = CommonHandles.getControlInfo(line.MBLNR + line.ZEILE + DateTime.Now.ToString("ddHHmmss") + userInfo.account);
             StockInRequestItem item = new StockInRequestItem();
@@ -154,7 +154,7 @@ namespace SyriLio.Common
             bool isFlag = true;//下架出库是否成功
 
             string ip = systemInfoAdapter.ScalarQuery("ipSap");
-            string url = string.Format("http://{0}/RESTAdapter/PDA/Off_The_Shelf", ip); ;
+            string url = string.Format("http://{0}/RESTAdapter/PDA/Off_The_Shelf", ip);
             StockOutRequestEntity rEntity = new StockOutRequestEntity();
             ControlInfo cInfo = CommonHandles.getControlInfo(line.TANUM + line.TAPOS + DateTime.Now.ToString("ddHHmmss") + userInfo.account);
             rEntity.ControlInfo = cInfo;
@@ -185,13 +185,13 @@ namespace SyriLio.Common
             item.MENGE1 = string.Empty;//辅助包装出库批次量
             item.MENGE2 = string.Empty;//辅助包装出库件数
 
-            Additional itemIinit = new Additional();
-            itemIinit.ADDIT1 = string.Empty;
-            itemIinit.ADDIT2 = string.Empty;
-            itemIinit.ADDIT3 = string.Empty;
-            itemIinit.ADDIT4 = string.Empty;
-            itemIinit.ADDIT5 = string.Empty;
-            item.ADDITIONAL = itemIinit;
+            Additional additional = new Additional();
+            additional.ADDIT1 = string.Empty;
+            additional.ADDIT2 = string.Empty;
+            additional.ADDIT3 = string.Empty;
+            additional.ADDIT4 = string.Empty;
+            additional.ADDIT5 = string.Empty;
+            item.ADDITIONAL = additional;
             rEntity.ITEM = item;
 
             string jsonParams = JsonConvert.SerializeObject(rEntity);//报文参数
@@ -421,13 +421,13 @@ namespace SyriLio.Common
                     item.ZOPERN = userInfo.userName;
                     item.ZOPERT = DateTime.Now;
 
-                    Additional itemIinit = new Additional();
-                    itemIinit.ADDIT1 = string.Empty;
-                    itemIinit.ADDIT2 = string.Empty;
-                    itemIinit.ADDIT3 = string.Empty;
-                    itemIinit.ADDIT4 = string.Empty;
-                    itemIinit.ADDIT5 = string.Empty;
-                    item.ADDITIONAL = itemIinit;
+                    Additional additional = new Additional();
+                    additional.ADDIT1 = string.Empty;
+                    additional.ADDIT2 = string.Empty;
+                    additional.ADDIT3 = string.Empty;
+                    additional.ADDIT4 = string.Empty;
+                    additional.ADDIT5 = string.Empty;
+                    item.ADDITIONAL = additional;
                     itemList.Add(item);
                 }
                 rEntity.ITEM = itemList;

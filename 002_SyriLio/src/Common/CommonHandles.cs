@@ -101,8 +101,7 @@ namespace SyriLio.Common
                     var items = new ArrayList();
                     foreach (var pi in pis)
                     {
-                        var obj = pi.GetValue(item, null);
-                        items.Add(obj);
+                        items.Add(pi.GetValue(item, null));
                     }
                     var values = items.ToArray();
                     dt.LoadDataRow(values, true);
@@ -249,8 +248,8 @@ namespace SyriLio.Common
             // The pattern allows an optional sign and no leading zeros ("01" fails, "0.5" passes).
             // The sign class also matches a space, so " 5" passes, and the callers trim before
             // parsing.
-            System.Text.RegularExpressions.Regex reg1 = new System.Text.RegularExpressions.Regex(@"^([\+ \-]?(([1-9]\d*)|(0)))([.]\d+)?$");
-            return reg1.IsMatch(str);
+            System.Text.RegularExpressions.Regex decimalPattern = new System.Text.RegularExpressions.Regex(@"^([\+ \-]?(([1-9]\d*)|(0)))([.]\d+)?$");
+            return decimalPattern.IsMatch(str);
         }
 
         /// <summary>

@@ -171,12 +171,12 @@ namespace SyriLio.Common
             // connection; callers can tell that case from a real status code.
             int statusCpde = 0;
             string respStr = string.Empty;
-            AsyncResultTag taag = new AsyncResultTag();
+            AsyncResultTag tag = new AsyncResultTag();
             WebException webEx = null;
             try
             {
-                taag = asyncResult.AsyncState as AsyncResultTag;
-                HttpWebRequest request = taag.request;
+                tag = asyncResult.AsyncState as AsyncResultTag;
+                HttpWebRequest request = tag.request;
                 HttpWebResponse response = request.EndGetResponse(asyncResult) as HttpWebResponse;
                 //解析返回流数据
                 Stream stream = response.GetResponseStream();
@@ -200,7 +200,7 @@ namespace SyriLio.Common
             // Runs on a thread-pool thread, not the UI thread; callbacks that touch controls must
             // marshal back to the UI. Non-web exceptions escape before this call and the callback
             // is not run.
-            taag.callback(taag.obj, respStr, statusCpde, webEx);
+            tag.callback(tag.obj, respStr, statusCpde, webEx);
         }
 
         /// <summary>
