@@ -728,10 +728,10 @@ namespace SyriLio
                 stockLocalList = new List<StockLocalEntity>();
                 // The delivery location combo is fed a one-item list made from the query result,
                 // so it can only show that location.
-                StockLocalEntity sup = new StockLocalEntity();
-                sup.localCode = query.modelAndView.UMLGO;
-                sup.localName = query.modelAndView.LGOBE;
-                stockLocalList.Add(sup);
+                StockLocalEntity deliveryLocation = new StockLocalEntity();
+                deliveryLocation.localCode = query.modelAndView.UMLGO;
+                deliveryLocation.localName = query.modelAndView.LGOBE;
+                stockLocalList.Add(deliveryLocation);
                 UMLGO.DataSource = stockLocalList;
                 UMLGO.DisplayMember = "localName";
 
@@ -932,8 +932,7 @@ namespace SyriLio
             heads = new ReserveStockOutRequestHead();
 
             heads.ZZLLR = this.modelView.Recipient; /// 领料人
-            // Reads the same selected move type that moveType already holds.
-            heads.BWART = (ComboMoveType.SelectedItem as MoveTypeEntity).moveCode; /// 移动类型
+            heads.BWART = moveType.moveCode; /// 移动类型
             heads.PDAOUTORDER = PDAOUTORDER; ///PDA出库编号
             heads.GMCODE = moveType.gmcode; //GMCODE
             heads.NACHN = this.modelView.Recipient_Txt; //领料人名称
@@ -1011,12 +1010,6 @@ namespace SyriLio
                 log.Message = result.MT_Common_SAP_2_PDA_Response.MSGTXT;
                 // Any message type other than "E" is logged as a success flag.
                 log.Flag = result.MT_Common_SAP_2_PDA_Response.MSGTYPE.Equals("E") ? false : true;
-
-                /// 转储单编号
-                Object TANUM = string.Empty;
-
-                /// 证凭证编号
-                Object MBLNR = new Object();
 
                 /// 消息文本
                 String MSGTXT = result.MT_Common_SAP_2_PDA_Response.MSGTXT;

@@ -59,7 +59,7 @@ namespace SyriLio
             bindingSource.Clear();
             CommonHandles.ShowLoading();
             string ip = systemInfoTableAdapter1.ScalarQuery("ipSap");
-            string testUrl = string.Format("http://{0}/RESTAdapter/PDA/Reservation_Query", ip);
+            string url = string.Format("http://{0}/RESTAdapter/PDA/Reservation_Query", ip);
             ReserveStockOutQueryRequestEntity requestEntity = new ReserveStockOutQueryRequestEntity();
             requestEntity.ControlInfo = CommonHandles.getControlInfo(null);
             ReserveStockOutQueryRequestItem stockQueryItem = new ReserveStockOutQueryRequestItem();
@@ -75,7 +75,7 @@ namespace SyriLio
 
             requestEntity.HEAD = stockQueryItem;
             string json = JsonConvert.SerializeObject(requestEntity);
-            string result = HttpClient.sendPostWithJson(testUrl, json);
+            string result = HttpClient.sendPostWithJson(url, json);
             // Hidden before any message box or early return below.
             CommonHandles.HideLoading();
 
@@ -116,17 +116,17 @@ namespace SyriLio
                     // Keeps lines at the user's storage location or with no location, one group
                     // per reservation number. If every line is at another location, the same
                     // warning as above is shown.
-                    var outl = from n in stockLine
-                               where userInfo.stockLocation.Equals(n.LGORT) || string.IsNullOrEmpty(n.LGORT)
-                               group n by n.RSNUM into vir
-                               select vir;
+                    var reservations = from n in stockLine
+                                       where userInfo.stockLocation.Equals(n.LGORT) || string.IsNullOrEmpty(n.LGORT)
+                                       group n by n.RSNUM into g
+                                       select g;
 
-                    foreach (IGrouping<string, SyriLio.Entity.ReserveStockOutLine> line in outl)
+                    foreach (IGrouping<string, SyriLio.Entity.ReserveStockOutLine> reservation in reservations)
                     {
                         ReserveStockOutModelView outView = new ReserveStockOutModelView();
                         // Header columns come from the first line of each group, and every line of
                         // the group is kept in lines for the stock issue.
-                        ReserveStockOutLine head = line.First<ReserveStockOutLine>();
+                        ReserveStockOutLine head = reservation.First<ReserveStockOutLine>();
                         outView.creater = head.USNAM;
                         outView.orderDate = CommonHandles.ConventStrToDateTime(head.BDTER);
                         outView.purchaser = head.ORGTX;
@@ -140,7 +140,7 @@ namespace SyriLio
                         outView.costCenter_TXT = head.LTEXT;
                         outView.innerOrderNo = head.AUFNR;
                         outView.innerOrderNo_TXT = head.KTEXT;
-                        outView.lines = line.ToList<ReserveStockOutLine>();
+                        outView.lines = reservation.ToList<ReserveStockOutLine>();
                         outView.UMLGO = head.UMLGO;
                         outView.LGOBE = head.LGOBE;
                         list.Add(outView);

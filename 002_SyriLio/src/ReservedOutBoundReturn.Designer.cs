@@ -312,7 +312,7 @@ namespace SyriLio
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.ReservedOutBoundReturn_Load);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.ReservedOutBoundReturn_Closing);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.InventoryMove_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ReservedOutBoundReturn_KeyDown);
             this.panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();
             this.panel2.ResumeLayout(false);

@@ -238,8 +238,8 @@ namespace SyriLio
             CommonHandles.HideLoading();
             if (!string.IsNullOrEmpty(res))
             {
-                ReservedOutBoundReturnResponse list = JsonConvert.DeserializeObject<ReservedOutBoundReturnResponse>(res);
-                message = list.MT_PDA_Shelf_YL_Conf_RE.RETURN;
+                ReservedOutBoundReturnResponse response = JsonConvert.DeserializeObject<ReservedOutBoundReturnResponse>(res);
+                message = response.MT_PDA_Shelf_YL_Conf_RE.RETURN;
                 if (message != null)
                 {
                     StringBuilder builder = new StringBuilder();
@@ -272,7 +272,7 @@ namespace SyriLio
                         processInfo.MSGTXT = builder.ToString();
                         processInfo.success = message.MSGTYPE.Equals("S");
                         processInfo.pdaOrderNo = message.RSNUM;
-                        processInfo.moveType = moveType.Text.ToString();
+                        processInfo.moveType = moveType.Text;
                         var materialVoucherYear = message.MJAHR;
                         // Falls back to the current year when no year is returned.
                         processInfo.materialVoucherYear = string.IsNullOrEmpty(materialVoucherYear) ? CommonHandles.GetCurYear() : materialVoucherYear;
@@ -348,7 +348,7 @@ namespace SyriLio
             }
         }
 
-        private void InventoryMove_KeyDown(object sender, KeyEventArgs e)
+        private void ReservedOutBoundReturn_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
             {

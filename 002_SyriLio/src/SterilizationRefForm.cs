@@ -214,11 +214,11 @@ namespace SyriLio
 		{
 			get
 			{
-				return anl;
+				return sterilizationTextBox;
 			}
 			set
 			{
-				anl = value;
+				sterilizationTextBox = value;
 			}
 		}
 		#endregion
@@ -230,6 +230,6 @@ namespace SyriLio
 		private System.Windows.Forms.DateTimePicker postDate;
 		public UserInfo userInfo;
 		System.ComponentModel.IContainer components = null;
-		private System.Windows.Forms.TextBox anl;
+		private System.Windows.Forms.TextBox sterilizationTextBox;
 	}
 }
