@@ -61,9 +61,8 @@ namespace SyriLio
                     } 
                 }
             }
-            MoveTypeEntity moveType1 = ComboMoveType.SelectedItem as MoveTypeEntity;
 
-            if (moveType1.innerOrderNo)
+            if (moveType.innerOrderNo)
             {
                 if (string.IsNullOrEmpty(TxtInnerOrderNo.Text))
                 {
@@ -72,7 +71,7 @@ namespace SyriLio
                 }
             }
             // 311 的收货地在添加第一行后随表头锁定，须在此之前选好
-            if (moveType1.moveCode.Equals("311") && PlaceOfDelivery.SelectedIndex == -1)
+            if (moveType.moveCode.Equals("311") && PlaceOfDelivery.SelectedIndex == -1)
             {
                 SyriLio.Common.CommonHandles.Warn("请选择收货地");
                 return;
@@ -296,7 +295,7 @@ namespace SyriLio
             {
                 NoReserveStockOutRequestEntity request = new NoReserveStockOutRequestEntity();
                 request.ControlInfo = CommonHandles.getControlInfo(null);
-                NoReserveStockOutLineModelView first = group.Cast<NoReserveStockOutLineModelView>().First();
+                NoReserveStockOutLineModelView first = group.First();
                 // The order number is the account, then the current time to the second, then the
                 // group's KOSTL. For example, account "u01", time 2024-03-05 14:07:09 and KOSTL
                 // "C100" give "u0120240305140709C100". The KOSTL suffix keeps numbers apart when
@@ -358,22 +357,22 @@ namespace SyriLio
                 }
 
                 NoReserveStockOutRespnoseEntity response = JsonConvert.DeserializeObject<NoReserveStockOutRespnoseEntity>(result);
-                ProcessResult mp = new ProcessResult();
-                mp.MBLNR = response.MT_Common_SAP_2_PDA_Response.MBLNR;
-                mp.TANUM = response.MT_Common_SAP_2_PDA_Response.TANUM;
-                mp.MSGTXT = response.MT_Common_SAP_2_PDA_Response.MSGTXT;
+                ProcessResult processInfo = new ProcessResult();
+                processInfo.MBLNR = response.MT_Common_SAP_2_PDA_Response.MBLNR;
+                processInfo.TANUM = response.MT_Common_SAP_2_PDA_Response.TANUM;
+                processInfo.MSGTXT = response.MT_Common_SAP_2_PDA_Response.MSGTXT;
                 // Only a MSGTYPE of "S" counts as success. Any other type keeps the message text
                 // but is marked as failed.
-                mp.success = response.MT_Common_SAP_2_PDA_Response.MSGTYPE.Equals("S");
-                mp.pdaOrderNo = pdaOrderNo;
-                mp.costCenter = first.KOSTL;
-                mp.moveType = moveType.moveCode;
+                processInfo.success = response.MT_Common_SAP_2_PDA_Response.MSGTYPE.Equals("S");
+                processInfo.pdaOrderNo = pdaOrderNo;
+                processInfo.costCenter = first.KOSTL;
+                processInfo.moveType = moveType.moveCode;
                 string year = response.MT_Common_SAP_2_PDA_Response.MJAHR;
                 // When the reply carries no year, the current year is used as the material
                 // document year.
-                mp.materialVoucherYear = string.IsNullOrEmpty(year) ? SyriLio.Common.CommonHandles.GetCurYear() : year;
-                mp.jsonParams = param;
-                processInfos.Add(mp);
+                processInfo.materialVoucherYear = string.IsNullOrEmpty(year) ? SyriLio.Common.CommonHandles.GetCurYear() : year;
+                processInfo.jsonParams = param;
+                processInfos.Add(processInfo);
             }
             // These state changes happen after every group has been sent, whatever the individual
             // results were. After this, a second submit is refused by the Commit check at the top
@@ -414,7 +413,7 @@ namespace SyriLio
             {
                 NoReservedOutBoundWithIMRequest request = new NoReservedOutBoundWithIMRequest();
                 request.ControlInfo = CommonHandles.getControlInfo(null);
-                NoReserveStockOutLineModelView first = group.Cast<NoReserveStockOutLineModelView>().First();
+                NoReserveStockOutLineModelView first = group.First();
                 // Same order-number rule as the WM path: account, then yyyyMMddHHmmss, then the
                 // group's KOSTL.
                 string pdaOrderNo = string.Format("{0}{1}{2}", userInfo.account, DateTime.Now.ToString("yyyyMMddHHmmss"), first.KOSTL);
@@ -474,17 +473,17 @@ namespace SyriLio
                     continue;
                 }
                 NoReservedOutBoundWithIMResponse response = JsonConvert.DeserializeObject<NoReservedOutBoundWithIMResponse>(result);
-                ProcessResult mp = new ProcessResult();
-                mp.MBLNR = response.MT_PDA_MM_POSTING_Resp.MBLNR;
-                mp.MSGTXT = response.MT_PDA_MM_POSTING_Resp.MSGTXT;
-                mp.success = response.MT_PDA_MM_POSTING_Resp.MSGTYPE.Equals("S");
-                mp.pdaOrderNo = pdaOrderNo;
-                mp.costCenter = first.KOSTL;
-                mp.moveType = moveType.moveCode;
+                ProcessResult processInfo = new ProcessResult();
+                processInfo.MBLNR = response.MT_PDA_MM_POSTING_Resp.MBLNR;
+                processInfo.MSGTXT = response.MT_PDA_MM_POSTING_Resp.MSGTXT;
+                processInfo.success = response.MT_PDA_MM_POSTING_Resp.MSGTYPE.Equals("S");
+                processInfo.pdaOrderNo = pdaOrderNo;
+                processInfo.costCenter = first.KOSTL;
+                processInfo.moveType = moveType.moveCode;
                 string year = response.MT_PDA_MM_POSTING_Resp.MJAHR;
-                mp.materialVoucherYear = string.IsNullOrEmpty(year) ? SyriLio.Common.CommonHandles.GetCurYear() : year;
-                mp.jsonParams = param;
-                processInfos.Add(mp);
+                processInfo.materialVoucherYear = string.IsNullOrEmpty(year) ? SyriLio.Common.CommonHandles.GetCurYear() : year;
+                processInfo.jsonParams = param;
+                processInfos.Add(processInfo);
             }
             PrintBtn.Enabled = true;
             SubmitBtn.Enabled = false;
@@ -509,15 +508,15 @@ namespace SyriLio
         /// </summary>
         private ProcessResult NoReplyResult(string pdaOrderNo, string costCenter, string moveCode, string param)
         {
-            ProcessResult mp = new ProcessResult();
-            mp.MBLNR = string.Empty;
-            mp.MSGTXT = "未能从SAP获取到数据，请联系系统管理员。";
-            mp.success = false;
-            mp.pdaOrderNo = pdaOrderNo;
-            mp.costCenter = costCenter;
-            mp.moveType = moveCode;
-            mp.jsonParams = param;
-            return mp;
+            ProcessResult processInfo = new ProcessResult();
+            processInfo.MBLNR = string.Empty;
+            processInfo.MSGTXT = "未能从SAP获取到数据，请联系系统管理员。";
+            processInfo.success = false;
+            processInfo.pdaOrderNo = pdaOrderNo;
+            processInfo.costCenter = costCenter;
+            processInfo.moveType = moveCode;
+            processInfo.jsonParams = param;
+            return processInfo;
         }
 
         private void PrintBtn_Click(object sender, EventArgs e)

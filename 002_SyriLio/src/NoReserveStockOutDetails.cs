@@ -324,8 +324,8 @@ namespace SyriLio
             }
             // The quantity has passed isDecimal above. It must not exceed the available stock
             // VERME; for example, 12.5 against a VERME of 10 is rejected.
-            var bds = decimal.Parse(txtMainNum.Text.Trim());
-            if (bds > modelview.VERME)
+            var quantity = decimal.Parse(txtMainNum.Text.Trim());
+            if (quantity > modelview.VERME)
             {
                 CommonHandles.Warn("发货数量不能超出可用库存量");
                 return;

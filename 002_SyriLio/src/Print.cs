@@ -240,17 +240,16 @@ namespace SyriLio
             printHead.PROGRAMM = template.programName;
             printHead.PRINTMODE = string.Empty;
             printRequest.HEAD = printHead;
-            var sv = template.moveTypeCode;
             // moveTypeCode holds the move types this template supports, separated by '|'; the
             // moveType field picks one of them for each row.
-            var resStr = sv.Split('|');
+            var allowedMoveTypes = template.moveTypeCode.Split('|');
             // 构建需要打印的具体行
             var printItemList = new List<PrintRequestItem>();
             // Items are grouped by parameter: with 3 parameters and 2 ticked rows there are 6
             // items, first parameter for both rows, then the next.
             foreach (var entity in template.parameterOptions)
             {
-                printItemList.AddRange(buildRequestItem(entity, lstItems, resStr));
+                printItemList.AddRange(buildRequestItem(entity, lstItems, allowedMoveTypes));
             }
 
             printRequest.ITEM = printItemList;
@@ -261,7 +260,7 @@ namespace SyriLio
         /// <summary>
         /// 构建请求对象
         /// </summary>
-        private List<PrintRequestItem> buildRequestItem(PrintConfigTemplateEntity entity, List<ListViewItem> lstItems,string[] resStr)
+        private List<PrintRequestItem> buildRequestItem(PrintConfigTemplateEntity entity, List<ListViewItem> lstItems,string[] allowedMoveTypes)
         {
             List<PrintRequestItem> printItemList = new List<PrintRequestItem>();
             // Builds one item per ticked row for this one template parameter, keeping the order of
@@ -269,7 +268,7 @@ namespace SyriLio
             foreach (var item in lstItems)
             {
                 var processResult = item.Tag as ProcessResult;
-                var giEntity = buildRequestItemValue(entity, processResult, resStr); 
+                var giEntity = buildRequestItemValue(entity, processResult, allowedMoveTypes); 
                 printItemList.Add(giEntity);
             }
 
@@ -280,7 +279,7 @@ namespace SyriLio
         ///  构建明细数据
         /// </summary>
         /// 
-        private PrintRequestItem buildRequestItemValue(PrintConfigTemplateEntity entity , ProcessResult processResult, string[] resStr)
+        private PrintRequestItem buildRequestItemValue(PrintConfigTemplateEntity entity , ProcessResult processResult, string[] allowedMoveTypes)
         {
 
             // LOW starts as the configured default and is replaced only when the expression below
@@ -306,8 +305,8 @@ namespace SyriLio
                         int splitIndex = expression.IndexOf("{{");
                         int splitIndexEnd = expression.IndexOf("}}");
                         var filed = expression.Substring(splitIndex + 2, splitIndexEnd - splitIndex - 2);
-                        var obj = processResult.GetType().GetProperty(filed).GetValue(processResult, null);
-                        printItem.LOW = obj.ToString();
+                        var fieldValue = processResult.GetType().GetProperty(filed).GetValue(processResult, null);
+                        printItem.LOW = fieldValue.ToString();
 
 
                         // With the BT operator the year becomes a range: LOW is the first day of
@@ -323,11 +322,9 @@ namespace SyriLio
 
                         if ("moveType".Equals(filed))
                         {
-                            var list = new List<string>(resStr);
-
                             // Takes the first allowed move type that contains the row's value as a
                             // substring, so "31" would also match an entry "311".
-                            var targetMty = list.Where(x => x.Contains(obj.ToString())).FirstOrDefault();
+                            var targetMty = allowedMoveTypes.Where(x => x.Contains(fieldValue.ToString())).FirstOrDefault();
 
                             if (null != targetMty)
                             {
@@ -337,7 +334,7 @@ namespace SyriLio
                             {
                                 // Not caught below: it reaches the click handler's catch, so no
                                 // print job is sent.
-                                throw new NotSupportedException(String.Format("[{0}]移动类型不支持该打印模板", obj.ToString()));
+                                throw new NotSupportedException(String.Format("[{0}]移动类型不支持该打印模板", fieldValue.ToString()));
                             }
                         }
                     }
@@ -355,16 +352,16 @@ namespace SyriLio
                     int splitIndex = expression.IndexOf("[[");
                     int splitIndexEnd = expression.IndexOf("]]");
                     var filed = expression.Substring(splitIndex + 2, splitIndexEnd - splitIndex - 2);
-                    var obj = userInfo.GetType().GetProperty(filed).GetValue(userInfo, null);
-                    printItem.LOW = obj.ToString();
+                    var fieldValue = userInfo.GetType().GetProperty(filed).GetValue(userInfo, null);
+                    printItem.LOW = fieldValue.ToString();
                 }
                 else if (expression.StartsWith("(("))
                 {
                     int splitIndex = expression.IndexOf("((");
                     int splitIndexEnd = expression.IndexOf("))");
                     var filed = expression.Substring(splitIndex + 2, splitIndexEnd - splitIndex - 2);
-                    var obj = systemInfoAdapter.ScalarQuery(filed);
-                    printItem.LOW = obj;
+                    var fieldValue = systemInfoAdapter.ScalarQuery(filed);
+                    printItem.LOW = fieldValue;
                 }
                 else if (expression.StartsWith("#date#"))
                 {
