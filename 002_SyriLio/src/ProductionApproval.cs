@@ -169,23 +169,23 @@ namespace SyriLio
 
             headView = new ProductionApprovalHead();
             //查询参数传递
-            ProductionApprovalQueryList k;
+            ProductionApprovalQueryList queryList;
             // A scan supplies material code and batch for a filtered lookup. The query button
             // passes empty strings, which opens the unfiltered lookup.
             if (!string.IsNullOrEmpty(materialCode) || !string.IsNullOrEmpty(batch))
             {
-                k = new ProductionApprovalQueryList(userInfo, materialCode, batch,moveType);
+                queryList = new ProductionApprovalQueryList(userInfo, materialCode, batch,moveType);
             }
             else
             {
-                k = new ProductionApprovalQueryList(userInfo);
+                queryList = new ProductionApprovalQueryList(userInfo);
             }
 
-            k.userInfo = userInfo;
-            k.headView = headView;
-            if (k.ShowDialog() == DialogResult.OK)
+            queryList.userInfo = userInfo;
+            queryList.headView = headView;
+            if (queryList.ShowDialog() == DialogResult.OK)
             {
-                headView = k.headView;
+                headView = queryList.headView;
                 // The grid shows the lines of the chosen head. Later edits and deletions act on
                 // headView.lines through the binding source.
                 bindingSource.DataSource = headView.lines;
@@ -195,7 +195,7 @@ namespace SyriLio
             SalesPoint.Device.Scan.Scanner.Initilize();
         }
 
-        private void StockOut_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        private void ProductionApproval_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             DeinitSupoinScan();
         }
@@ -231,9 +231,6 @@ namespace SyriLio
             else
             {
                 string locationCode = StockLocation.Text.Trim();
-                string postDateStr = postDate.Value.ToString("yyyyMMdd");
-
-                string orderNumber = headView.orderNumber;
 
                 //验证表头必须信息
                 if (String.IsNullOrEmpty(locationCode))
@@ -358,7 +355,7 @@ namespace SyriLio
             this.bindingSource.Clear();
         }
 
-        private void StockOut_KeyDown(object sender, KeyEventArgs e)
+        private void ProductionApproval_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
             {
@@ -822,8 +819,8 @@ namespace SyriLio
             this.Text = "无码入库";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.Form_Load);
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.StockOut_Closing);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.StockOut_KeyDown);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.ProductionApproval_Closing);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ProductionApproval_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();
             this.panel1.ResumeLayout(false);
             this.panel2.ResumeLayout(false);

@@ -209,8 +209,7 @@ namespace SyriLio
             // The form closes with OK only once no line in the list is still in the Nothing state;
             // saveRow must run first so the current line no longer counts.
             List<ProductionApprovalLine> data = bindingSource.List.Cast<ProductionApprovalLine>().Where(x => x.status == RowStatus.Nothing).ToList();
-            int data1 = data.Count;
-            if (data1 > 0)
+            if (data.Count > 0)
             {
                 // With lines left in the Nothing state the form moves one line forward, not to the
                 // next unconfirmed line, so already confirmed lines can be shown again.
@@ -269,8 +268,8 @@ namespace SyriLio
                     // instead of dividing by zero.
                     if(zzouterpack != 0)
                     {
-                        decimal number = Convert.ToDecimal(textBox.Text);
-                        string packQuantity = Math.Round(number / zzouterpack, 3).ToString();
+                        decimal quantity = Convert.ToDecimal(textBox.Text);
+                        string packQuantity = Math.Round(quantity / zzouterpack, 3).ToString();
                         piece.Text = packQuantity;
                     }
                     

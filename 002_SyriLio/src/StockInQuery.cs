@@ -94,7 +94,7 @@ namespace SyriLio
 
         private void InitializeComponent()
         {
-            this.components = (IContainer) new System.ComponentModel.Container();
+            this.components = new System.ComponentModel.Container();
             this.dateTimePickerStart = new DateTimePicker();
             this.dateTimePickerEnd = new DateTimePicker();
             this.label2 = new Label();
@@ -136,11 +136,11 @@ namespace SyriLio
             this.label2.Size = new Size(27, 20);
             this.label2.Text = "至";
             this.queryPanel.BackColor = SystemColors.Window;
-            this.queryPanel.Controls.Add((Control) this.QueryBtn);
-            this.queryPanel.Controls.Add((Control) this.OrderNo);
-            this.queryPanel.Controls.Add((Control) this.dateTimePickerEnd);
-            this.queryPanel.Controls.Add((Control) this.label2);
-            this.queryPanel.Controls.Add((Control) this.dateTimePickerStart);
+            this.queryPanel.Controls.Add(this.QueryBtn);
+            this.queryPanel.Controls.Add(this.OrderNo);
+            this.queryPanel.Controls.Add(this.dateTimePickerEnd);
+            this.queryPanel.Controls.Add(this.label2);
+            this.queryPanel.Controls.Add(this.dateTimePickerStart);
             this.queryPanel.Dock = DockStyle.Top;
             this.queryPanel.Location = new Point(0, 0);
             this.queryPanel.Name = "queryPanel";
@@ -157,8 +157,8 @@ namespace SyriLio
             this.OrderNo.Name = "OrderNo";
             this.OrderNo.Size = new Size(190, 21);
             this.OrderNo.TabIndex = 6;
-            this.panel1.Controls.Add((Control) this.CancelBtn);
-            this.panel1.Controls.Add((Control) this.confirmBtn);
+            this.panel1.Controls.Add(this.CancelBtn);
+            this.panel1.Controls.Add(this.confirmBtn);
             this.panel1.Dock = DockStyle.Bottom;
             this.panel1.Location = new Point(0, 455);
             this.panel1.Name = "panel1";
@@ -177,13 +177,13 @@ namespace SyriLio
             this.confirmBtn.TabIndex = 4;
             this.confirmBtn.Text = "确认";
             this.confirmBtn.Click += new EventHandler(this.confirmBtn_Click);
-            this.panel2.Controls.Add((Control) this.dataGrid);
+            this.panel2.Controls.Add(this.dataGrid);
             this.panel2.Dock = DockStyle.Fill;
             this.panel2.Location = new Point(0, 50);
             this.panel2.Name = "panel2";
             this.panel2.Size = new Size(640, 405);
             this.dataGrid.BackgroundColor = Color.FromArgb(128, 128, 128);
-            this.dataGrid.DataSource = (object) this.bindingSource;
+            this.dataGrid.DataSource = this.bindingSource;
             this.dataGrid.Dock = DockStyle.Fill;
             this.dataGrid.Font = new Font("Tahoma", 9F, FontStyle.Regular);
             this.dataGrid.HeaderBackColor = SystemColors.Window;
@@ -196,28 +196,28 @@ namespace SyriLio
             this.dataGrid.DoubleClick += new EventHandler(this.dataGrid_DoubleClick);
             this.dataGrid.CurrentCellChanged += new EventHandler(this.dataGrid_GotFocus);
             this.dataGrid.GotFocus += new EventHandler(this.dataGrid_GotFocus);
-            this.dataGridTableStyle.GridColumnStyles.Add((DataGridColumnStyle) this.dataGridTextBoxColumn1);
-            this.dataGridTableStyle.GridColumnStyles.Add((DataGridColumnStyle) this.dataGridTextBoxColumnzzlichamain);
-            this.dataGridTableStyle.GridColumnStyles.Add((DataGridColumnStyle) this.dataGridTextBoxColumn2);
-            this.dataGridTableStyle.GridColumnStyles.Add((DataGridColumnStyle) this.dataGridTextBoxColumn3);
+            this.dataGridTableStyle.GridColumnStyles.Add(this.dataGridTextBoxColumn1);
+            this.dataGridTableStyle.GridColumnStyles.Add(this.dataGridTextBoxColumnzzlichamain);
+            this.dataGridTableStyle.GridColumnStyles.Add(this.dataGridTextBoxColumn2);
+            this.dataGridTableStyle.GridColumnStyles.Add(this.dataGridTextBoxColumn3);
             this.dataGridTableStyle.MappingName = "StockInModelView";
             this.dataGridTextBoxColumn1.Format = "";
-            this.dataGridTextBoxColumn1.FormatInfo = (IFormatProvider) null;
+            this.dataGridTextBoxColumn1.FormatInfo = null;
             this.dataGridTextBoxColumn1.HeaderText = "物料凭证";
             this.dataGridTextBoxColumn1.MappingName = "orderNo";
             this.dataGridTextBoxColumn1.Width = 80;
             this.dataGridTextBoxColumnzzlichamain.Format = "";
-            this.dataGridTextBoxColumnzzlichamain.FormatInfo = (IFormatProvider) null;
+            this.dataGridTextBoxColumnzzlichamain.FormatInfo = null;
             this.dataGridTextBoxColumnzzlichamain.HeaderText = "主批次";
             this.dataGridTextBoxColumnzzlichamain.MappingName = "ZZLICHA_MAIN";
             this.dataGridTextBoxColumnzzlichamain.Width = 80;
             this.dataGridTextBoxColumn2.Format = "";
-            this.dataGridTextBoxColumn2.FormatInfo = (IFormatProvider) null;
+            this.dataGridTextBoxColumn2.FormatInfo = null;
             this.dataGridTextBoxColumn2.HeaderText = "日期";
             this.dataGridTextBoxColumn2.MappingName = "orderDate";
             this.dataGridTextBoxColumn2.Width = 80;
             this.dataGridTextBoxColumn3.Format = "";
-            this.dataGridTextBoxColumn3.FormatInfo = (IFormatProvider) null;
+            this.dataGridTextBoxColumn3.FormatInfo = null;
             this.dataGridTextBoxColumn3.HeaderText = "创建人";
             this.dataGridTextBoxColumn3.MappingName = "creater";
             this.dataGridTextBoxColumn3.Width = 80;
@@ -229,9 +229,9 @@ namespace SyriLio
             this.BackColor = SystemColors.Window;
             this.ClientSize = new Size(640, 480);
             this.ControlBox = false;
-            this.Controls.Add((Control) this.panel2);
-            this.Controls.Add((Control) this.panel1);
-            this.Controls.Add((Control) this.queryPanel);
+            this.Controls.Add(this.panel2);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.queryPanel);
             this.FormBorderStyle = FormBorderStyle.None;
             this.KeyPreview = true;
             this.MaximizeBox = false;
@@ -308,8 +308,7 @@ namespace SyriLio
             String ip = systemInfoTableAdapter1.ScalarQuery("ipSap");
             String url = String.Format("http://{0}/RESTAdapter/PDA/On_The_Shelf_Task_Query_Sender", ip);
             StockInQueryRequestEntity queryBean = new StockInQueryRequestEntity();
-            ControlInfo control = CommonHandles.getControlInfo(null);
-            queryBean.ControlInfo = control;
+            queryBean.ControlInfo = CommonHandles.getControlInfo(null);
 
             StockInQueryHead head = new StockInQueryHead();
             head.LGNUM = userInfo.stockCode;
@@ -339,36 +338,36 @@ namespace SyriLio
                 }
                 else if (resultBean.MT_PDA_On_The_Shelf_Task_Query_Resp.RETURN.MSGTYPE.Equals("S"))
                 {
-                    var temp = resultBean.MT_PDA_On_The_Shelf_Task_Query_Resp.ITEM;
-                    var head1 = new List<StockInModelView>();
+                    var items = resultBean.MT_PDA_On_The_Shelf_Task_Query_Resp.ITEM;
+                    var views = new List<StockInModelView>();
 
                     // The service returns one entry per line. Grouping by MBLNR gives one grid row
                     // per material document, and that row keeps all of its lines in
                     // viewItem.lines.
-                    var grouptemp = from item in temp.Cast<StockInLine>()
+                    var groups = from item in items
                                 group item by item.MBLNR into grouping
                                 select grouping;
 
-                    foreach (var  item in grouptemp)
+                    foreach (var  item in groups)
                     {
                         StockInModelView viewItem = new StockInModelView();
                         // Date, creator and supplier are taken from the first line of the group,
                         // on the assumption that they are the same on every line of one document.
-                        var temp1 =item.First();
-                        viewItem.orderNo = Convert.ToString(temp1.MBLNR);
-                        viewItem.orderDate=CommonHandles.ConventStrToDateTime(temp1.BLDAT);
-                        viewItem.ZZLICHA_MAIN = temp1.ZZLICHA_MAIN;
-                        viewItem.creater = temp1.USNAM;
-                        viewItem.supplier = temp1.VENDORNAME;
+                        var first =item.First();
+                        viewItem.orderNo = first.MBLNR;
+                        viewItem.orderDate=CommonHandles.ConventStrToDateTime(first.BLDAT);
+                        viewItem.ZZLICHA_MAIN = first.ZZLICHA_MAIN;
+                        viewItem.creater = first.USNAM;
+                        viewItem.supplier = first.VENDORNAME;
                         var ls = item.ToList();
                         viewItem.lines = ls;
                         // This replaces the single value set above with every distinct main batch
                         // in the group, keeping the order of first appearance. For example, lines
                         // with batches A, B and A give "A,B".
-                        viewItem.ZZLICHA_MAIN = String.Join(",", ls.Cast<StockInLine>().Select(y => y.ZZLICHA_MAIN).ToList().Distinct().ToArray());
-                        head1.Add(viewItem);
+                        viewItem.ZZLICHA_MAIN = String.Join(",", ls.Select(y => y.ZZLICHA_MAIN).ToList().Distinct().ToArray());
+                        views.Add(viewItem);
                     }
-                    bindingSource.DataSource = head1;
+                    bindingSource.DataSource = views;
                 }
             }
         }

@@ -42,8 +42,8 @@ namespace SyriLio
         private System.Windows.Forms.Button queryBtn;
         private System.Windows.Forms.Panel panel2;
         private DataSet.SystemInfoTableAdapters.SystemInfoTableAdapter systemInfoTableAdapter1;
-        private UserInfo bgb;
-        private SyriLio.ModelView.StockOutModelView bgc;
+        private UserInfo _userInfo;
+        private SyriLio.ModelView.StockOutModelView _modelView;
         private Panel panelTop;
         private BindingSource bindingSource;
         private IContainer components = null;
@@ -306,14 +306,14 @@ namespace SyriLio
         
         public UserInfo userInfo
         {
-            get { return bgb; }
-            set { bgb = value; }
+            get { return _userInfo; }
+            set { _userInfo = value; }
         }
 
         public SyriLio.ModelView.StockOutModelView modelView
         {
-            get { return bgc; }
-            set { bgc = value; }
+            get { return _modelView; }
+            set { _modelView = value; }
         }
 
         private void ScanEventHandler(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -456,12 +456,12 @@ namespace SyriLio
 
         private void dataGrid_CurrentCellChanged(object sender, System.EventArgs e)
         {
-            var frm = (sender as System.Windows.Forms.DataGrid);
+            var grid = sender as System.Windows.Forms.DataGrid;
             // This runs on focus as well as on cell change, so the whole current row is
             // highlighted. The Count check keeps Select from running on an empty list.
-            if (frm.DataSource != null && (frm.DataSource as System.Windows.Forms.BindingSource).Count > 0)
+            if (grid.DataSource != null && (grid.DataSource as System.Windows.Forms.BindingSource).Count > 0)
             {
-                frm.Select(frm.CurrentRowIndex);
+                grid.Select(grid.CurrentRowIndex);
             }
         }
 
@@ -486,13 +486,12 @@ namespace SyriLio
                 // over plain HTTP.
                 var ip = systemInfoTableAdapter1.ScalarQuery("ipSap");
                 string urlAddress = string.Format(@"http://{0}/RESTAdapter/PDA/Off_The_Shelf", ip);
-                StockOutRequestEntity srs = new StockOutRequestEntity();
-                ControlInfo con = CommonHandles.getControlInfo(null);
-                srs.ControlInfo = con;
+                StockOutRequestEntity request = new StockOutRequestEntity();
+                request.ControlInfo = CommonHandles.getControlInfo(null);
                 StockOutRequestHead head = new StockOutRequestHead();
                 head.LGNUM = line.LGNUM;
                 head.TANUM = line.TANUM;
-                srs.HEAD = head;
+                request.HEAD = head;
                 StockOutRequestItem item = new StockOutRequestItem();
                 item.TAPOS = line.TAPOS;
                 item.MATNR = line.MATNR;
@@ -517,28 +516,28 @@ namespace SyriLio
                 item.OPTBATCH = string.Empty;
                 item.MENGE1 = string.Empty;
                 item.MENGE2 = string.Empty;
-                Additional ad = new Additional();
-                ad.ADDIT1 = string.Empty;
-                ad.ADDIT2 = string.Empty;
-                ad.ADDIT3 = string.Empty;
-                ad.ADDIT4 = string.Empty;
-                ad.ADDIT5 = string.Empty;
-                item.ADDITIONAL = ad;
-                srs.ITEM = item;
-                string json = JsonConvert.SerializeObject(srs);
+                Additional additional = new Additional();
+                additional.ADDIT1 = string.Empty;
+                additional.ADDIT2 = string.Empty;
+                additional.ADDIT3 = string.Empty;
+                additional.ADDIT4 = string.Empty;
+                additional.ADDIT5 = string.Empty;
+                item.ADDITIONAL = additional;
+                request.ITEM = item;
+                string json = JsonConvert.SerializeObject(request);
                 string result = HttpClient.sendPostWithJson(urlAddress, json);
                 // An empty reply shows nothing. A reply with a MSGTYPE other than "E" or "S" also
                 // shows nothing.
                 if (!string.IsNullOrEmpty(result))
                 {
-                    StockOutRespnoseEntity srsr = JsonConvert.DeserializeObject<StockOutRespnoseEntity>(result);
-                    if (srsr.MT_Common_SAP_2_PDA_Response.MSGTYPE.Equals("E"))
+                    StockOutRespnoseEntity response = JsonConvert.DeserializeObject<StockOutRespnoseEntity>(result);
+                    if (response.MT_Common_SAP_2_PDA_Response.MSGTYPE.Equals("E"))
                     {
-                        MessageBox.Show(srsr.MT_Common_SAP_2_PDA_Response.MSGTXT, "警告", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                        MessageBox.Show(response.MT_Common_SAP_2_PDA_Response.MSGTXT, "警告", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                     }
-                    else if (srsr.MT_Common_SAP_2_PDA_Response.MSGTYPE.Equals("S"))
+                    else if (response.MT_Common_SAP_2_PDA_Response.MSGTYPE.Equals("S"))
                     {
-                        string newinfo = string.Format("{0}, 单号{1}", srsr.MT_Common_SAP_2_PDA_Response.MSGTXT, srsr.MT_Common_SAP_2_PDA_Response.TANUM);
+                        string newinfo = string.Format("{0}, 单号{1}", response.MT_Common_SAP_2_PDA_Response.MSGTXT, response.MT_Common_SAP_2_PDA_Response.TANUM);
                         MessageBox.Show(newinfo, "提示");
                     }
                 }

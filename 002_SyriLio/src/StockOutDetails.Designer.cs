@@ -49,7 +49,7 @@ namespace SyriLio
             this.SubmitBtn = new System.Windows.Forms.Button();
             this.systemInfoTableAdapter1 = new SyriLio.DataSet.SystemInfoTableAdapters.SystemInfoTableAdapter();
             this.tabControl = new System.Windows.Forms.TabControl();
-            this.MEINS = new System.Windows.Forms.TabPage();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
             this.TextMEINS = new System.Windows.Forms.Label();
             this.labelStatus = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
@@ -70,7 +70,7 @@ namespace SyriLio
             this.ZZPACKAGING = new System.Windows.Forms.CheckBox();
             this.panel2.SuspendLayout();
             this.tabControl.SuspendLayout();
-            this.MEINS.SuspendLayout();
+            this.tabPage1.SuspendLayout();
             this.tabPage2.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -248,7 +248,7 @@ namespace SyriLio
             // 
             // tabControl
             // 
-            this.tabControl.Controls.Add(this.MEINS);
+            this.tabControl.Controls.Add(this.tabPage1);
             this.tabControl.Controls.Add(this.tabPage2);
             this.tabControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControl.Location = new System.Drawing.Point(0, 0);
@@ -257,34 +257,34 @@ namespace SyriLio
             this.tabControl.Size = new System.Drawing.Size(640, 455);
             this.tabControl.TabIndex = 28;
             // 
-            // MEINS
+            // tabPage1
             // 
-            this.MEINS.Controls.Add(this.TextMEINS);
-            this.MEINS.Controls.Add(this.labelStatus);
-            this.MEINS.Controls.Add(this.labelBatch);
-            this.MEINS.Controls.Add(this.label3);
-            this.MEINS.Controls.Add(this.textBatchCode);
-            this.MEINS.Controls.Add(this.textMaterialCode);
-            this.MEINS.Controls.Add(this.labelBatchCode);
-            this.MEINS.Controls.Add(this.label1);
-            this.MEINS.Controls.Add(this.txtCargo);
-            this.MEINS.Controls.Add(this.txtCargo2);
-            this.MEINS.Controls.Add(this.TxtSupplierBatch);
-            this.MEINS.Controls.Add(this.labelMaterialCode);
-            this.MEINS.Controls.Add(this.TxtSpec);
-            this.MEINS.Controls.Add(this.labelMaterialName);
-            this.MEINS.Controls.Add(this.TxtBatch);
-            this.MEINS.Controls.Add(this.labelSpec);
-            this.MEINS.Controls.Add(this.TxtMaterialName);
-            this.MEINS.Controls.Add(this.label2);
-            this.MEINS.Controls.Add(this.labelSupplierBatch);
-            this.MEINS.Controls.Add(this.TxtMaterialCode);
-            this.MEINS.Controls.Add(this.TxtCurrentNum);
-            this.MEINS.Controls.Add(this.label10);
-            this.MEINS.Location = new System.Drawing.Point(4, 25);
-            this.MEINS.Name = "MEINS";
-            this.MEINS.Size = new System.Drawing.Size(632, 426);
-            this.MEINS.Text = "详情";
+            this.tabPage1.Controls.Add(this.TextMEINS);
+            this.tabPage1.Controls.Add(this.labelStatus);
+            this.tabPage1.Controls.Add(this.labelBatch);
+            this.tabPage1.Controls.Add(this.label3);
+            this.tabPage1.Controls.Add(this.textBatchCode);
+            this.tabPage1.Controls.Add(this.textMaterialCode);
+            this.tabPage1.Controls.Add(this.labelBatchCode);
+            this.tabPage1.Controls.Add(this.label1);
+            this.tabPage1.Controls.Add(this.txtCargo);
+            this.tabPage1.Controls.Add(this.txtCargo2);
+            this.tabPage1.Controls.Add(this.TxtSupplierBatch);
+            this.tabPage1.Controls.Add(this.labelMaterialCode);
+            this.tabPage1.Controls.Add(this.TxtSpec);
+            this.tabPage1.Controls.Add(this.labelMaterialName);
+            this.tabPage1.Controls.Add(this.TxtBatch);
+            this.tabPage1.Controls.Add(this.labelSpec);
+            this.tabPage1.Controls.Add(this.TxtMaterialName);
+            this.tabPage1.Controls.Add(this.label2);
+            this.tabPage1.Controls.Add(this.labelSupplierBatch);
+            this.tabPage1.Controls.Add(this.TxtMaterialCode);
+            this.tabPage1.Controls.Add(this.TxtCurrentNum);
+            this.tabPage1.Controls.Add(this.label10);
+            this.tabPage1.Location = new System.Drawing.Point(4, 25);
+            this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Size = new System.Drawing.Size(632, 426);
+            this.tabPage1.Text = "详情";
             // 
             // TextMEINS
             // 
@@ -455,12 +455,12 @@ namespace SyriLio
             this.MinimizeBox = false;
             this.Name = "StockOutDetails";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.StockInDetails_Load);
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.StockInDetails_Closing);
+            this.Load += new System.EventHandler(this.StockOutDetails_Load);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.StockOutDetails_Closing);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.StockOutDetails_KeyDown);
             this.panel2.ResumeLayout(false);
             this.tabControl.ResumeLayout(false);
-            this.MEINS.ResumeLayout(false);
+            this.tabPage1.ResumeLayout(false);
             this.tabPage2.ResumeLayout(false);
             this.ResumeLayout(false);
 
@@ -488,7 +488,7 @@ namespace SyriLio
         private DataSet.SystemInfoTableAdapters.SystemInfoTableAdapter systemInfoTableAdapter1;
         private System.Windows.Forms.Button NextBtn;
         private System.Windows.Forms.TabControl tabControl;
-        private System.Windows.Forms.TabPage MEINS;
+        private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.TabPage tabPage2;
         private System.Windows.Forms.TextBox ZZMENGE_AUXILIARY;
         private System.Windows.Forms.TextBox ZZLICHA_AUXILIARY;

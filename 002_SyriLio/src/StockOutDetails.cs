@@ -20,7 +20,7 @@ namespace SyriLio
         {
             InitializeComponent();
             // The scanner and device core are initialised here and released in
-            // StockInDetails_Closing, so each form instance owns the scanner for its lifetime.
+            // StockOutDetails_Closing, so each form instance owns the scanner for its lifetime.
             initSupoinScan();
         }
 
@@ -56,10 +56,10 @@ namespace SyriLio
                     CommonHandles.HideLoading();
                     if (!string.IsNullOrEmpty(result))
                     {
-                        var json = JsonConvert.DeserializeObject<CargoLocation>(result);
+                        var cargoLocation = JsonConvert.DeserializeObject<CargoLocation>(result);
                         // The bin counts as existing only when the server returns at least one
                         // entry in data.
-                        if (json.data.Count > 0)
+                        if (cargoLocation.data.Count > 0)
                         {
                             txtCargo.Text = barcode;
                         }
@@ -143,7 +143,7 @@ namespace SyriLio
             }
         }
 
-        private void StockInDetails_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        private void StockOutDetails_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             SalesPoint.Device.Scan.Scanner.Deinitilize();
             // The scanner is released before the device core, with a pause between the two steps.
@@ -153,16 +153,16 @@ namespace SyriLio
 
         private void SubmitBtn_Click(object sender, EventArgs e)//确认按钮
         {
-            StockOutLine po = bindingSource.Current as StockOutLine;
+            StockOutLine line = bindingSource.Current as StockOutLine;
             // Status Delete marks a line that has already been submitted, which blocks a second
             // submit of the same line.
-            if (po.Status.Equals(RowStatus.Delete))
+            if (line.Status.Equals(RowStatus.Delete))
             {
                 CommonHandles.Error("数据已经提交成功，请勿重复提交。");
                 return;
             }
             // The scanned bin must equal VLPLA exactly after trimming, with case counting.
-            if (!po.VLPLA.Equals(txtCargo.Text.Trim()))
+            if (!line.VLPLA.Equals(txtCargo.Text.Trim()))
             {
                 CommonHandles.Error("下架仓位错误。");
                 txtCargo.Focus();
@@ -177,7 +177,7 @@ namespace SyriLio
             }
 
             // The quantity must equal VSOLM by value, so "5" and "5.000" both match a target of 5.
-            if (!po.VSOLM.Equals(decimal.Parse(TxtCurrentNum.Text.Trim())))
+            if (!line.VSOLM.Equals(decimal.Parse(TxtCurrentNum.Text.Trim())))
             {
                 CommonHandles.Error("下架数量应与TO数量一致。");
                 TxtCurrentNum.Focus();
@@ -189,13 +189,13 @@ namespace SyriLio
             {
                 // The material and batch comparisons are exact and untrimmed, so a scanned value
                 // with stray spaces fails.
-                if (!po.MATNR.Equals(textMaterialCode.Text))
+                if (!line.MATNR.Equals(textMaterialCode.Text))
                 {
                     CommonHandles.Error("出库物料编码与应出物料编码不一致，请检查");
                     textMaterialCode.Focus();
                     return;
                 }
-                if (!po.CHARG.Equals(textBatchCode.Text))
+                if (!line.CHARG.Equals(textBatchCode.Text))
                 {
                     CommonHandles.Error("出库物料批次与应出物料批次不一致，请检查");
                     textBatchCode.Focus();
@@ -205,7 +205,7 @@ namespace SyriLio
             else if (userInfo.businessType == BusinessEnum.LowValueConsumptionGoods)
             {
                 //PDA - 当前详细行物料编码应与扫描 到的物料编码一致 
-                if (!po.MATNR.Equals(textMaterialCode.Text))
+                if (!line.MATNR.Equals(textMaterialCode.Text))
                 {
                     CommonHandles.Error("出库物料编码与应出物料编码不一致，请检查");
                     textMaterialCode.Focus();
@@ -218,14 +218,13 @@ namespace SyriLio
             (bindingSource.Current as StockOutLine).Num = decimal.Parse(TxtCurrentNum.Text);
             decimal thisNum = decimal.Parse(TxtCurrentNum.Text.Trim());
             //调用接口
-            StockOutLine dataItem = (bindingSource.Current as StockOutLine);
             if (Comm.OffTheShelfOutSubmit(bindingSource.Current as StockOutLine, userInfo))
             {
                 // NotOnShelves is VSOLM minus the picked amount, rounded to 3 places. Because the
                 // quantity must already equal VSOLM, this is 0 here, for example 12.5 - 12.5 = 0.
-                decimal aa = (bindingSource.Current as StockOutLine).VSOLM;
+                decimal targetNum = (bindingSource.Current as StockOutLine).VSOLM;
                 (bindingSource.Current as StockOutLine).OnShelves = thisNum;
-                (bindingSource.Current as StockOutLine).NotOnShelves = decimal.Round(decimal.Subtract(aa, thisNum),3);
+                (bindingSource.Current as StockOutLine).NotOnShelves = decimal.Round(decimal.Subtract(targetNum, thisNum),3);
 
                 // The status is set to Delete before Init, so the status label shows the submitted
                 // state before the row is removed.
@@ -325,7 +324,7 @@ namespace SyriLio
             txtCargo.Text = String.Empty;
         }
 
-        private void StockInDetails_Load(object sender, EventArgs e)
+        private void StockOutDetails_Load(object sender, EventArgs e)
         {
             //合箱与模具装配显刑 - 隐藏合箱 - t_PDA_038 - start
             if (!userInfo.showMouldAssembling) {
