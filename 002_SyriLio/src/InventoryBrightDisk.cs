@@ -52,11 +52,11 @@ namespace SyriLio
         private System.Windows.Forms.DataGridTextBoxColumn dataGridTextBoxColumn6;
         private System.Windows.Forms.DataGridTextBoxColumn dataGridTextBoxColumn7;
         private System.Windows.Forms.DataGridTextBoxColumn dataGridTextBoxColumn8;
-        private UserInfo bdy;
+        private UserInfo _userInfo;
         public UserInfo userInfo
         {
-            get { return bdy; }
-            set { bdy = value; }
+            get { return _userInfo; }
+            set { _userInfo = value; }
         }
         #region 初始化扫描头
         private void ScanEventHandler(object sender, KeyEventArgs e)
@@ -226,7 +226,7 @@ namespace SyriLio
             return view;
         }
 
-        private void InventoryQuery_Load(object sender, System.EventArgs e)
+        private void InventoryBrightDisk_Load(object sender, System.EventArgs e)
         {
             this.IVNUM.Focus();
             // The binding source needs a list behind it before queryLoad adds rows to it.
@@ -304,9 +304,7 @@ namespace SyriLio
         {
            // The form closes with OK only when the count is submitted. Otherwise it stays open
            // with all lines kept.
-           bool b=Comm.Inventory(this.bindingSource, userInfo);
-
-            if (b)
+            if (Comm.Inventory(this.bindingSource, userInfo))
             {
                 this.DialogResult = DialogResult.OK;
                 this.Close();
@@ -321,7 +319,7 @@ namespace SyriLio
         /// <summary>
         /// Every way of closing, including Cancel and Esc, releases the scanner here.
         /// </summary>
-        private void InventoryQuery_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        private void InventoryBrightDisk_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             DeinitSupoinScan();
         }
@@ -617,8 +615,8 @@ namespace SyriLio
             this.Name = "InventoryBrightDisk";
             this.Text = "盘点";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.InventoryQuery_Load);
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.InventoryQuery_Closing);
+            this.Load += new System.EventHandler(this.InventoryBrightDisk_Load);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.InventoryBrightDisk_Closing);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.InventoryBrightDisk_KeyDown);
             this.panel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();

@@ -18,17 +18,17 @@ namespace SyriLio
     /// </summary>
     public partial class InventoryMoveDetails : Form
     {
-        private UserInfo mp;
+        private UserInfo _userInfo;
         public UserInfo userInfo
         {
-            get { return this.mp; }
-            set { this.mp = value; }
+            get { return this._userInfo; }
+            set { this._userInfo = value; }
         }
-        private BindingSource mq;
+        private BindingSource _bindingSource;
         public BindingSource bindingSource
         {
-            get { return this.mq; }
-            set { this.mq = value; }
+            get { return this._bindingSource; }
+            set { this._bindingSource = value; }
         }
         /// <summary>
         /// Sys is initialised before Scanner. KeyPreview lets the form see key presses before the
@@ -163,8 +163,7 @@ namespace SyriLio
             // each confirm moves on to the next row, so every row must be saved through saveRow at
             // least once.
             var noRows = from c in this.bindingSource.List.Cast<InventoryMoveEntity>() where c.status == RowStatus.Nothing select c;
-            var t = noRows.ToList().Count;
-            if (t > 0)
+            if (noRows.ToList().Count > 0)
             {
                 NextRecord();
             }

@@ -371,7 +371,7 @@ namespace SyriLio
                     this.modelView = new List<InventoryQueryModelView>();
                     // Lines are grouped by voucher number, so three lines with the same IVNUM
                     // become one grid row holding all three.
-                    var groups = from x in collection.Cast<InventoryQueryRespnoseItem>() group x by x.IVNUM;
+                    var groups = from x in collection group x by x.IVNUM;
                     foreach (var curList in groups)
                     {
                         //当前的视图模型

@@ -13,7 +13,6 @@ namespace SyriLio
 
     public class WarehousAuditQuery : Form
     {
-        // Fields
         private Button queryBtn;
         private TextBox productionLine;
         private Label label5;
@@ -26,20 +25,19 @@ namespace SyriLio
         private Label label1;
         private Button cancelBtn;
         private DateTimePicker Date;
-        private UserInfo ie;
-        private WarehousAuditQueryRequestItem ig;
+        private UserInfo _userInfo;
+        private WarehousAuditQueryRequestItem _requestItem;
         private IContainer components = null;
 
-        // Properties
         public UserInfo userInfo
         {
-            get => ie;
-            set => ie = value;
+            get => _userInfo;
+            set => _userInfo = value;
         }
         public WarehousAuditQueryRequestItem requestItem
         {
-            get => ig;
-            set => ig = value;
+            get => _requestItem;
+            set => _requestItem = value;
         }
 
         /// <summary>
